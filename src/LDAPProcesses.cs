@@ -219,7 +219,7 @@ namespace LDAPManager
                             // entry with exactly that DN, compared without regard to case. A
                             // failed lookup is ignored, so a server without them simply shows no
                             // node.
-                            SearchResultEntry sre = serverinfo.GetObject("cn=config", null);
+                            SearchResultEntry sre = serverinfo.GetObject("cn=config", (string[])null);
                             if (sre.DistinguishedName.Equals("cn=config", StringComparison.InvariantCultureIgnoreCase))
                             {
 
@@ -241,7 +241,7 @@ namespace LDAPManager
                         try
                         {
 
-                            SearchResultEntry sre = serverinfo.GetObject("cn=monitor", null);
+                            SearchResultEntry sre = serverinfo.GetObject("cn=monitor", (string[])null);
                             if (sre.DistinguishedName.Equals("cn=monitor", StringComparison.InvariantCultureIgnoreCase))
                             {
                                 tempNode = directoryNode.Nodes.Add(null, sre.DistinguishedName, 26, 25);

@@ -1,0 +1,47 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace LDAPManager
+{
+    /// <summary>
+    /// Progress window of a long paged search, run by Begin on a thread of its own and ended with
+    /// Thread.Abort. Its Stop button sets stop, which the searches read to end early.
+    /// </summary>
+    public partial class AdvancedLoading : Form
+    {
+        public bool stop;
+
+        public AdvancedLoading()
+        {
+            InitializeComponent();
+            stop = false;
+        }
+
+        /// <summary>
+        /// Shows the window and keeps its messages flowing on this thread until the thread is
+        /// aborted; it hides again then, so the same window can be begun once more.
+        /// </summary>
+        public void Begin()
+        {
+            try
+            {
+                this.Show();
+                while (true)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            finally
+            {
+                this.Hide();
+            }
+        }
+
+        private void buttonStop_Click(object sender, EventArgs e)
+        {
+            stop = true;
+        }
+    }
+}
