@@ -1,0 +1,71 @@
+using System;
+using System.DirectoryServices.Protocols;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LDAPManager.Tests
+{
+    /// <summary>
+    /// The local slapd that ldap/slapd.sh starts (LDAP_HOST and LDAP_PORT override where it runs).
+    /// </summary>
+    static class Directory
+    {
+        public const string Base = "dc=example,dc=com";
+        public const string People = "ou=people,dc=example,dc=com";
+
+        public static ServerConnectionInfo Connect(bool anonymous = false)
+        {
+            ServerConnectionInfo info = new ServerConnectionInfo();
+            info.stringServerName = Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1";
+            info.port = decimal.Parse(Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890");
+            if (!anonymous)
+            {
+                info.stringUserName = "cn=admin," + Base;
+                info.stringPassword = "secret";
+                info.authType = AuthType.Basic;
+            }
+            Assert.True(info.Connect());
+            Assert.True(info.GetNamingContexts());
+            info.GetServerFeatures();
+            return info;
+        }
+
+        /// <summary>A fresh ou under the base, with the given children (RDNs, made as organizationalUnit or person).</summary>
+        public static string AddContainer(ServerConnectionInfo info, string name, params string[] children)
+        {
+            string dn = "ou=" + name + "," + Base;
+            if (info.GetObjects(Base, 100, new[] { "ou" }, "(ou=" + name + ")").Count > 0)
+            {
+                LDAPProcesses processes = Processes(info);
+                processes.RecursiveDelete(dn);
+            }
+            Add(info, dn, "organizationalUnit");
+            foreach (string child in children) Add(info, child + "," + dn, child.StartsWith("ou=") ? "organizationalUnit" : "person");
+            return dn;
+        }
+
+        public static void Add(ServerConnectionInfo info, string dn, string objectClass)
+        {
+            AddRequest add = new AddRequest();
+            add.DistinguishedName = dn;
+            add.Attributes.Add(new DirectoryAttribute("objectClass", objectClass));
+            if (objectClass == "person") add.Attributes.Add(new DirectoryAttribute("sn", "Test"));
+            info.ldapConnection.SendRequest(add);
+        }
+
+        /// <summary>LDAPProcesses joined to a tree whose selected node is the server, as the main window joins it.</summary>
+        public static LDAPProcesses Processes(ServerConnectionInfo info)
+        {
+            TreeView tree = new TreeView();
+            TreeNode server = tree.Nodes.Add("server");
+            server.Tag = info;
+            tree.SelectedNode = server;
+            LDAPProcesses processes = new LDAPProcesses();
+            processes.treeViewDirectory = tree;
+            processes.pageSize = 100;
+            return processes;
+        }
+    }
+}
