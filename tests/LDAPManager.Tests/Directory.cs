@@ -69,3 +69,30 @@ namespace LDAPManager.Tests
         }
     }
 }
+
+namespace LDAPManager.Tests
+{
+    /// <summary>Drives a dialog without showing it: its private controls and the code behind its buttons.</summary>
+    static class Dialog
+    {
+        const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, Any).GetValue(form);
+        }
+
+        public static void Run(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>The server node of a tree, as the main window's tree holds it.</summary>
+        public static TreeNode ServerNode(ServerConnectionInfo info)
+        {
+            TreeNode server = new TreeNode("server");
+            server.Tag = info;
+            return server;
+        }
+    }
+}
