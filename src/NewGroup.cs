@@ -222,11 +222,6 @@ namespace LDAPManager
         /// </summary>
         private void UpdateAttributes()
         {
-            //Check for new name
-            if (this.GroupName != this.textBoxGroupName.Text)
-                //user has changed name
-                this.RenameObject(this.textBoxGroupName.Text);
-
             //Update description
             if (this.GroupDescription != this.textBoxGroupDescription.Text)
             {
@@ -263,6 +258,11 @@ namespace LDAPManager
                         DirectoryAttributeOperation.Delete);
                 }
             }
+
+            //Check for new name last: the changes above are sent to the old DN
+            if (this.GroupName != this.textBoxGroupName.Text)
+                //user has changed name
+                this.RenameObject(this.textBoxGroupName.Text);
         }
 
         /// <summary>

@@ -26,6 +26,8 @@ namespace LDAPManager.Tests
                 info.stringPassword = "secret";
                 info.authType = AuthType.Basic;
             }
+            // Fails at once when no server answers, where Connect would wait on its message box.
+            new LdapConnection(info.stringServerName + ":" + info.port).Bind();
             Assert.True(info.Connect());
             Assert.True(info.GetNamingContexts());
             info.GetServerFeatures();

@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.DirectoryServices.Protocols;
+using System.Net;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LDAPManager.Tests
+{
+    public class ObjectDialogTests
+    {
+        static void Type(Form form, string textBox, string text)
+        {
+            Dialog.Get<TextBox>(form, textBox).Text = text;
+        }
+
+        static string Value(ServerConnectionInfo info, string dn, string attribute)
+        {
+            DirectoryAttribute values = info.GetObject(dn, attribute).Attributes[attribute];
+            return values == null ? null : (string)values[0];
+        }
+
+        [Fact]
+        public void OrganizationalUnitIsCreatedThenEditedAndRenamed()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "units");
+
+            NewOrganizationalUnit create = new NewOrganizationalUnit();
+            create.serverConnectionInfo = info;
+            create.stringDestinationContainer = container;
+            Dialog.Run(create, "NewOrganizationalUnit_Load");
+            Type(create, "textBoxOUName", "sales");
+            Type(create, "textBoxOUDescription", "Sales");
+            Dialog.Run(create, "buttonOK_Click");
+            Assert.Equal(DialogResult.OK, create.DialogResult);
+            Assert.Equal("Sales", Value(info, "ou=sales," + container, "description"));
+
+            NewOrganizationalUnit edit = new NewOrganizationalUnit();
+            edit.serverConnectionInfo = info;
+            edit.updateObject = true;
+            edit.stringDestinationDN = "ou=sales," + container;
+            edit.stringDestinationContainer = container;
+            Dialog.Run(edit, "NewOrganizationalUnit_Load");
+            Assert.Equal("Sales", Dialog.Get<TextBox>(edit, "textBoxOUDescription").Text);
+            Type(edit, "textBoxOUName", "marketing");
+            Type(edit, "textBoxOUDescription", "");
+            Dialog.Run(edit, "buttonOK_Click");
+
+            Assert.Null(Value(info, "ou=marketing," + container, "description"));
+            Assert.ThrowsAny<Exception>(() => info.GetObject("ou=sales," + container, "ou"));
+        }
+
+        [Fact]
+        public void PosixUserGetsTheNextUidNumberAndCanBind()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "posix");
+            AddRequest highest = new AddRequest();
+            highest.DistinguishedName = "cn=highest," + container;
+            highest.Attributes.Add(new DirectoryAttribute("objectClass", "account", "posixAccount"));
+            foreach (string[] pair in new[] { new[] { "uid", "highest" }, new[] { "uidNumber", "5000" }, new[] { "gidNumber", "100" }, new[] { "homeDirectory", "/home/h" } })
+                highest.Attributes.Add(new DirectoryAttribute(pair[0], pair[1]));
+            info.ldapConnection.SendRequest(highest);
+
+            NewPosixUser user = new NewPosixUser();
+            user.serverConnectionInfo = info;
+            user.stringDestinationContainer = container;
+            user.stringRootNC = Directory.Base;
+            user.pageSize = 1;
+            user.startUIDFrom = 1000;
+            user.createPosixAccountAsinetOrgPerson = true;
+            user.createPosixAccountAsShadowAccount = true;
+            user.radioButtonSha.Select();
+            user.radioButtonSha.Checked = true;
+            Dialog.Run(user, "NewPosixUser_Load");
+            Assert.Equal("5001", Dialog.Get<TextBox>(user, "textBoxUIDNumber").Text);
+            Type(user, "textBoxName", "dave");
+            Type(user, "textBoxLastName", "Davis");
+            Type(user, "textBoxUid", "dave");
+            Type(user, "textBoxGIDNumber", "100");
+            Type(user, "textBoxHomeDirectory", "/home/dave");
+            Type(user, "textBoxPassword", "davepw");
+            Type(user, "textBoxConfirmPassword", "davepw");
+            Dialog.Run(user, "buttonOK_Click");
+
+            string dn = "cn=dave," + container;
+            Assert.Equal(DialogResult.OK, user.DialogResult);
+            Assert.Equal("5001", Value(info, dn, "uidNumber"));
+            LdapConnection connection = new LdapConnection(info.stringServerName + ":" + info.port);
+            connection.AuthType = AuthType.Basic;
+            connection.Credential = new NetworkCredential(dn, "davepw");
+            connection.Bind();
+
+            // Edit: the changed shell is sent, the new name renames the entry last.
+            NewPosixUser edit = new NewPosixUser();
+            edit.serverConnectionInfo = info;
+            edit.updateObject = true;
+            edit.stringDestinationDN = dn;
+            Dialog.Run(edit, "NewPosixUser_Load");
+            Assert.Equal("/home/dave", Dialog.Get<TextBox>(edit, "textBoxHomeDirectory").Text);
+            Type(edit, "textBoxName", "david");
+            Type(edit, "textBoxLoginShell", "/bin/sh");
+            Dialog.Run(edit, "buttonOK_Click");
+            Assert.Equal("/bin/sh", Value(info, "cn=david," + container, "loginShell"));
+        }
+
+        [Fact]
+        public void ListObjectsReturnsTheEntriesOfTheClassesAsked()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            ListObjects list = new ListObjects();
+            list.objectClasses.Add("posixGroup");
+            list.objectClasses.Add("groupOfNames");
+            list.namingContext = Directory.Base;
+            list.serverConnectionInfo = info;
+            list.pageSize = 1;
+            Dialog.Run(list, "ListObjects_Load");
+            ListView listView = Dialog.Get<ListView>(list, "listViewObjects");
+            // Mono's ListView keeps a selection only once its window exists.
+            IntPtr handle = list.Handle;
+            handle = listView.Handle;
+            foreach (ListViewItem item in listView.Items)
+                item.Selected = true;
+            Dialog.Run(list, "buttonOK_Click");
+            Assert.Equal(listView.Items.Count, list.selectedEntries.Count);
+
+            List<string> dns = list.selectedEntries.ConvertAll(entry => entry.DistinguishedName);
+            Assert.Contains("cn=staff,ou=groups,dc=example,dc=com", dns);
+            Assert.Contains("cn=admins,ou=groups,dc=example,dc=com", dns);
+            Assert.DoesNotContain("cn=Alice Smith,ou=people,dc=example,dc=com", dns);
+            Assert.Equal("1001", list.selectedEntries.Find(entry => entry.DistinguishedName.StartsWith("cn=staff")).Attributes["gidNumber"][0]);
+        }
+
+        [Fact]
+        public void NewGroupCreatesAGroupOfNamesThenRenamesAfterItsOtherChanges()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            Assert.True(info.LoadSchema());
+            info.GetPopularSupportedClasses();
+            string container = Directory.AddContainer(info, "teams");
+            string alice = "cn=Alice Smith," + Directory.People, bob = "cn=Bob Jones," + Directory.People;
+
+            NewGroup group = new NewGroup();
+            group.serverConnectionInfo = info;
+            group.stringDestinationContainer = container;
+            group.stringRootNC = Directory.Base;
+            Dialog.Run(group, "NewGroup_Load");
+            Type(group, "textBoxGroupName", "team");
+            Type(group, "textBoxNewMember", alice + ";");
+            Dialog.Run(group, "buttonAdd_Click");
+            Dialog.Run(group, "buttonOK_Click");
+            Assert.Equal(alice, Value(info, "cn=team," + container, "member"));
+
+            NewGroup edit = new NewGroup();
+            edit.serverConnectionInfo = info;
+            edit.updateObject = true;
+            edit.stringDestinationDN = "cn=team," + container;
+            edit.stringDestinationContainer = container;
+            Dialog.Run(edit, "NewGroup_Load");
+            Type(edit, "textBoxGroupName", "crew");
+            Type(edit, "textBoxGroupDescription", "The crew");
+            Type(edit, "textBoxNewMember", bob);
+            Dialog.Run(edit, "buttonAdd_Click");
+            Dialog.Run(edit, "buttonOK_Click");
+
+            string crew = "cn=crew," + container;
+            Assert.Equal("The crew", Value(info, crew, "description"));
+            Assert.Equal(2, info.GetObject(crew, "member").Attributes["member"].Count);
+        }
+
+        [Fact]
+        public void AdvancedNewObjectAddsAnEntryWithTheInheritedMustAttributes()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            Assert.True(info.LoadSchema());
+            string container = Directory.AddContainer(info, "schema");
+
+            AdvancedNewObject dialog = new AdvancedNewObject();
+            dialog.serverConnectionInfo = info;
+            dialog.stringDestinationContainer = container;
+            Dialog.Run(dialog, "AdvancedNewObject_Load");
+            Dialog.Get<ComboBox>(dialog, "comboBoxStructuralClass").SelectedItem = "inetOrgPerson";
+            Dialog.Run(dialog, "buttonLoadAttributes_Click");
+
+            DataGridView grid = Dialog.Get<DataGridView>(dialog, "dataGridViewAttributes");
+            Dictionary<string, DataGridViewRow> rows = new Dictionary<string, DataGridViewRow>();
+            foreach (DataGridViewRow row in grid.Rows) rows[(string)row.Cells[0].Value] = row;
+            // inetOrgPerson names no MUST itself: sn and cn come from person, two SUPs up.
+            Assert.Equal("MUST", rows["sn"].Cells[1].Value);
+            Assert.Equal("MUST", rows["cn"].Cells[1].Value);
+            Assert.Equal("MAY", rows["mail"].Cells[1].Value);
+            rows["cn"].Cells[2].Value = "Erin";
+            rows["sn"].Cells[2].Value = "Evans";
+            rows["mail"].Cells[2].Value = "erin@example.com";
+            Dialog.Get<ComboBox>(dialog, "comboBoxNamingAttribute").SelectedItem = "cn";
+            Dialog.Run(dialog, "buttonOK_Click");
+
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal("erin@example.com", Value(info, "cn=Erin," + container, "mail"));
+        }
+    }
+}
