@@ -15,8 +15,8 @@ namespace LDAPManager
 
         private void InitializeComponent()
         {
-            this.labelOperation = new System.Windows.Forms.Label();
-            this.labelProgress = new System.Windows.Forms.Label();
+            this.labelOperation = new LDAPManager.CrossThreadLabel();
+            this.labelProgress = new LDAPManager.CrossThreadLabel();
             this.buttonStop = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -64,8 +64,8 @@ namespace LDAPManager
 
         }
 
-        public System.Windows.Forms.Label labelOperation;
-        public System.Windows.Forms.Label labelProgress;
+        public LDAPManager.CrossThreadLabel labelOperation;
+        public LDAPManager.CrossThreadLabel labelProgress;
         private System.Windows.Forms.Button buttonStop;
     }
 }

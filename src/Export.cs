@@ -45,7 +45,7 @@ namespace LDAPManager
 			{
 				// The earlier selection is replaced only on OK; Cancel keeps it.
 				attributesToReturn.Clear();
-				foreach (string s in exportList.checkedListBox.SelectedItems)
+				foreach (string s in exportList.checkedListBox.CheckedItems)
 				{
 					attributesToReturn.Add(s);
 				}
@@ -70,7 +70,7 @@ namespace LDAPManager
 			if (exportList.ShowDialog() == DialogResult.OK)
 			{
 				objectList.Clear();
-				foreach (string s in exportList.checkedListBox.SelectedItems)
+				foreach (string s in exportList.checkedListBox.CheckedItems)
 				{
 					objectList.Add(s);
 				}
@@ -128,7 +128,8 @@ namespace LDAPManager
 		private void Export_Load(object sender, EventArgs e)
 		{
 			radioButtonUseFilter.Select();
-			textBoxFilter.Text = "(objectClass=*)";
+			if (textBoxFilter.Text.Length == 0)
+				textBoxFilter.Text = "(objectClass=*)";
 			radioButtonAllAttributes.Select();
 			radioButtonLDIFFormat.Select();
 			radioButtonExportEntireSubtree.Select();

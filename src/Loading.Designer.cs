@@ -15,9 +15,9 @@ namespace LDAPManager
 
         private void InitializeComponent()
         {
-            this.labelOperation = new System.Windows.Forms.Label();
-            this.labelProgress = new System.Windows.Forms.Label();
-            this.progressBarLoading = new System.Windows.Forms.ProgressBar();
+            this.labelOperation = new LDAPManager.CrossThreadLabel();
+            this.labelProgress = new LDAPManager.CrossThreadLabel();
+            this.progressBarLoading = new LDAPManager.CrossThreadProgressBar();
             this.SuspendLayout();
             // 
             // labelOperation
@@ -61,8 +61,8 @@ namespace LDAPManager
 
         }
 
-        public System.Windows.Forms.Label labelOperation;
-        public System.Windows.Forms.Label labelProgress;
-        public System.Windows.Forms.ProgressBar progressBarLoading;
+        public LDAPManager.CrossThreadLabel labelOperation;
+        public LDAPManager.CrossThreadLabel labelProgress;
+        public LDAPManager.CrossThreadProgressBar progressBarLoading;
     }
 }

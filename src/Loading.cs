@@ -19,17 +19,22 @@ namespace LDAPManager
         /// </summary>
         public void Begin()
         {
+            // The loop runs inside a finally, where an abort waits: the thread ends between two
+            // rounds, never while it draws, and hides the window on its way out.
             try
             {
-                this.Show();
-                while (true)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
             }
             finally
             {
+                this.Show();
+                while ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
+                {
+                    labelOperation.Apply();
+                    labelProgress.Apply();
+                    progressBarLoading.Apply();
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
                 this.Hide();
             }
         }

@@ -89,6 +89,44 @@ namespace LDAPManager.Tests
             form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        public static void Check(object form, string checkBoxOrRadioButton, bool value = true)
+        {
+            object control = form.GetType().GetField(checkBoxOrRadioButton, Any).GetValue(form);
+            if (control is RadioButton) ((RadioButton)control).Checked = value;
+            else ((CheckBox)control).Checked = value;
+        }
+
+        /// <summary>
+        /// Runs the action while every modal dialog that it opens (a message box, a file dialog)
+        /// is answered at once with the given result.
+        /// </summary>
+        public static void Answering(DialogResult answer, Action action)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            // A dialog is answered on the tick after it was first seen, once its modal loop runs.
+            System.Collections.Generic.List<Form> seen = new System.Collections.Generic.List<Form>();
+            timer.Tick += delegate
+            {
+                foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (!open.Modal || !open.Visible) continue;
+                    if (seen.Contains(open)) open.DialogResult = answer;
+                    else seen.Add(open);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
         /// <summary>The server node of a tree, as the main window's tree holds it.</summary>
         public static TreeNode ServerNode(ServerConnectionInfo info)
         {

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.DirectoryServices.Protocols;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LDAPManager.Tests
+{
+    public class BulkDialogTests
+    {
+        static string Export(ServerConnectionInfo info, string dn, string filter, string format)
+        {
+            Export export = null;
+            // Its constructor asks for the file with a save dialog.
+            Dialog.Answering(DialogResult.Cancel, () => export = new Export());
+            export.serverConnectionInfo = info;
+            export.destinationDN = dn;
+            export.textBoxFilter.Text = filter;
+            Dialog.Run(export, "Export_Load");
+            string file = Path.GetTempFileName();
+            Dialog.Get<TextBox>(export, "textBoxFileName").Text = file;
+            Dialog.Check(export, "radioButtonUseFilter");
+            Dialog.Check(export, "radioButtonAllAttributes");
+            Dialog.Check(export, "radioButtonExportEntireSubtree");
+            Dialog.Check(export, format);
+            Dialog.Check(export, "checkBoxExportBinary", format == "radioButtonLDIFFormat");
+            Dialog.Answering(DialogResult.OK, () => Dialog.Run(export, "buttonExport_Click"));
+            string text = File.ReadAllText(file);
+            File.Delete(file);
+            return text;
+        }
+
+        [Fact]
+        public void ExportWritesTheSubtreeAsLdifAndCsvAndKeepsASearchFilter()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            Assert.True(info.LoadSchema());
+
+            string ldif = Export(info, Directory.People, "", "radioButtonLDIFFormat");
+            Assert.Contains("dn: ou=people,dc=example,dc=com", ldif);
+            Assert.Contains("dn: cn=Alice Smith,ou=people,dc=example,dc=com\r\nobjectClass: inetOrgPerson", ldif.Replace(Environment.NewLine, "\r\n"));
+            Assert.Contains("mail: alice@example.com", ldif);
+            Assert.Contains("jpegPhoto:: /9j/4AAQSkZJRg==", ldif);
+            Assert.Contains("uidNumber: 1001", ldif);
+
+            string csv = Export(info, Directory.People, "(objectClass=person)", "radioButtonCSVFormat");
+            string[] lines = csv.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            List<string> header = new List<string>(lines[0].Split(','));
+            string alice = Array.Find(lines, line => line.Contains("alice@example.com"));
+            Assert.Equal("Alice Smith", alice.Split(',')[header.IndexOf("cn")]);
+            Assert.Equal(3, lines.Length);
+
+            // A saved search's export puts its filter in the box before the dialog loads.
+            string bob = Export(info, Directory.People, "(uid=bob)", "radioButtonLDIFFormat");
+            Assert.Contains("dn: cn=Bob Jones", bob);
+            Assert.DoesNotContain("Alice", bob);
+        }
+
+        [Fact]
+        public void ExportListReturnsEveryTickedName()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            Assert.True(info.LoadSchema());
+            Export export = null;
+            Dialog.Answering(DialogResult.Cancel, () => export = new Export());
+            export.serverConnectionInfo = info;
+            // The list opens modally: tick two names in it, then OK.
+            Timer tick = new Timer();
+            tick.Interval = 100;
+            tick.Tick += delegate
+            {
+                foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    ExportList list = open as ExportList;
+                    if (list == null || !list.Modal) continue;
+                    list.checkedListBox.SetItemChecked(list.checkedListBox.Items.IndexOf("person"), true);
+                    list.checkedListBox.SetItemChecked(list.checkedListBox.Items.IndexOf("account"), true);
+                    list.DialogResult = DialogResult.OK;
+                }
+            };
+            tick.Start();
+            Dialog.Run(export, "buttonSelectObjects_Click");
+            tick.Stop();
+
+            List<string> objects = Dialog.Get<List<string>>(export, "objectList");
+            Assert.Equal(new List<string> { "account", "person" }, objects);
+        }
+
+        [Fact]
+        public void CopyObjectsCopiesASubtreeIntoAnotherContainer()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            Assert.True(info.LoadSchema());
+            string source = Directory.AddContainer(info, "source", "ou=inner", "cn=top");
+            Directory.Add(info, "cn=deep,ou=inner," + source, "person");
+            string destination = Directory.AddContainer(info, "copies");
+
+            TreeView tree = new TreeView();
+            TreeNode server = tree.Nodes.Add("server");
+            server.Tag = info;
+            TreeNode selected = server.Nodes.Add("source");
+            selected.Tag = new ObjectProperties(source);
+            tree.SelectedNode = selected;
+
+            CopyObjects copy = new CopyObjects();
+            copy.treeViewDirectory = tree;
+            copy.ldapConnectionSourceDirectory = info.ldapConnection;
+            copy.serverConnectionInfoSource = info;
+            copy.textBoxTargetObject.Text = source;
+            copy.pageSize = 1;
+            Dialog.Run(copy, "BrowseDirectory_Load");
+            TreeView browse = Dialog.Get<TreeView>(copy, "treeViewBrowseDirectory");
+            foreach (TreeNode node in browse.Nodes[0].Nodes)
+                if (node.Text == destination) browse.SelectedNode = node;
+            Dialog.Check(copy, "checkBoxCopyThisObject");
+            Dialog.Check(copy, "checkBoxCopyChildren");
+            Dialog.Answering(DialogResult.OK, () => Dialog.Run(copy, "buttonOK_Click"));
+
+            Assert.NotNull(info.GetObject("cn=deep,ou=inner,ou=source," + destination, "cn"));
+            Assert.NotNull(info.GetObject("cn=top,ou=source," + destination, "cn"));
+            Assert.NotNull(info.GetObject("cn=deep,ou=inner," + source, "cn"));
+        }
+
+        [Fact]
+        public void AdvancedEditAttributesAddsAValueToEveryPersonBelowAnOu()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            Assert.True(info.LoadSchema());
+            string container = Directory.AddContainer(info, "bulk", "cn=p1", "ou=sub");
+            Directory.Add(info, "cn=p2,ou=sub," + container, "person");
+
+            AdvancedEditAttributes edit = new AdvancedEditAttributes();
+            edit.serverConnectionInfo = info;
+            edit.stringDestinationContainer = container;
+            edit.pageSize = 1;
+            Dialog.Run(edit, "AdvancedEditAttributes_Load");
+            Dialog.Get<ComboBox>(edit, "comboBoxAttributeName").SelectedItem = "description";
+            Dialog.Check(edit, "radioButtonAllObjectClasses");
+            Dialog.Check(edit, "radioButtonAdd");
+            Dialog.Check(edit, "checkBoxApplyToChildren");
+            Dialog.Check(edit, "checkBoxApplyToThisObject", false);
+            Dialog.Get<TextBox>(edit, "textBoxNewValue").Text = "member of " + "$sn";
+            Dialog.Answering(DialogResult.Yes, () => Dialog.Run(edit, "buttonOK_Click"));
+
+            foreach (string dn in new[] { "cn=p1," + container, "cn=p2,ou=sub," + container })
+                Assert.Equal("member of Test", info.GetObject(dn, "description").Attributes["description"][0]);
+            Assert.Null(info.GetObject(container, "description").Attributes["description"]);
+        }
+
+        [Fact]
+        public void QueryBuilderJoinsTwoTermsAndSearchSavesTheSearch()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            QueryBuilder query = new QueryBuilder();
+            query.serverConnectioninfo = info;
+            Dialog.Run(query, "QueryBuilder_Load");
+            ComboBox attribute = Dialog.Get<ComboBox>(query, "comboBoxAttribute");
+            ComboBox operation = Dialog.Get<ComboBox>(query, "comboBoxOperator");
+            attribute.Text = "uid";
+            Dialog.Get<TextBox>(query, "textBoxValue").Text = "bob";
+            Dialog.Run(query, "buttonAddTerm_Click");
+            attribute.Text = "jpegPhoto";
+            operation.SelectedItem = "present";
+            Dialog.Run(query, "buttonAddTerm_Click");
+            Dialog.Check(query, "radioButtonOr");
+            Dialog.Run(query, "buttonOK_Click");
+            Assert.Equal("(|(uid=bob)(jpegPhoto=*))", query.searchFilter);
+
+            Search search = new Search();
+            search.serverConnectioninfo = info;
+            search.destinationDN = Directory.People;
+            Dialog.Run(search, "Search_Load");
+            search.textBoxSearchName.Text = "bob or photo";
+            search.textBoxSearchFilter.Text = query.searchFilter;
+            Dialog.Run(search, "buttonOK_Click");
+            Assert.Equal(DialogResult.OK, search.DialogResult);
+
+            // As the main window saves it and lists it.
+            LDAPProcesses processes = Directory.Processes(info);
+            processes.toolStripButtonErrorInfo = new ToolStripButton();
+            processes.EnumerateChildren();
+            processes.SaveSearch(search.destinationDN, search.searchFilter, search.textBoxSearchName.Text);
+            TreeNode saved = processes.treeViewDirectory.Nodes[0].Nodes["Searches"].Nodes[0];
+            processes.treeViewDirectory.SelectedNode = saved;
+            processes.EnumerateChildren();
+            List<string> found = new List<string>();
+            foreach (TreeNode node in saved.Nodes) found.Add(node.Text);
+            found.Sort();
+            Assert.Equal(new List<string> { "Alice Smith", "Bob Jones" }, found);
+        }
+    }
+}
