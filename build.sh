@@ -23,6 +23,15 @@ test)
     ldap/slapd.sh start
     xvfb-run -a dotnet test tests/LDAPManager.Tests --no-build -nologo
     ;;
+start)
+    dotnet build src -v q -nologo
+    ldap/slapd.sh start
+    if [ -n "$DISPLAY" ]; then
+        mono src/bin/Debug/net48/LDAPManager.exe
+    else
+        xvfb-run -a mono src/bin/Debug/net48/LDAPManager.exe
+    fi
+    ;;
 *)
     echo "usage: $0 test|start" >&2
     exit 2

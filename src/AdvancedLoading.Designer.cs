@@ -15,8 +15,8 @@ namespace LDAPManager
 
         private void InitializeComponent()
         {
-            this.labelOperation = new LDAPManager.CrossThreadLabel();
-            this.labelProgress = new LDAPManager.CrossThreadLabel();
+            this.labelOperation = new CrossThreadLabel();
+            this.labelProgress = new CrossThreadLabel();
             this.buttonStop = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -64,8 +64,8 @@ namespace LDAPManager
 
         }
 
-        public LDAPManager.CrossThreadLabel labelOperation;
-        public LDAPManager.CrossThreadLabel labelProgress;
+        public CrossThreadLabel labelOperation;
+        public CrossThreadLabel labelProgress;
         private System.Windows.Forms.Button buttonStop;
     }
 }

@@ -1855,7 +1855,7 @@ namespace LDAPManager
 							fileline = sr.ReadLine();
 							fileVal = fileline.Split(char.Parse(":"));
 
-							serverConnectionInfo.searches.Add(fileVal[1]);
+							serverConnectionInfo.searches.Add(fileVal[1].Trim(char.Parse(" ")));
 
 						}
 						OpenNewServerConnection(serverConnectionInfo);		
@@ -2482,7 +2482,7 @@ namespace LDAPManager
 							if (edit.textBoxAttribute.Text.Length == 0)
 							{
 								modification.Operation=DirectoryAttributeOperation.Delete;
-								if (listViewDetails.SelectedItems[0].SubItems[2].Text != "String")
+								if (listViewDetails.SelectedItems[0].SubItems[2].Text == "String")
 								{
 									modification.Add(listViewDetails.SelectedItems[0].SubItems[1].Text);
 								}
@@ -2501,7 +2501,7 @@ namespace LDAPManager
 						{
 							modification.Add(edit.binaryVal);
 						}
-						else
+						else if (edit.textBoxAttribute.Text.Length > 0)
 						{
 							modification.Add(edit.textBoxAttribute.Text );
 						}
@@ -2812,6 +2812,7 @@ namespace LDAPManager
 
 					dialog.updateObject=true;
 					dialog.stringDestinationDN=((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName ;
+					dialog.stringDestinationContainer = ((ObjectProperties)treeViewDirectory.SelectedNode.Parent.Tag).distinguishedName;
 					dialog.serverConnectionInfo=(ServerConnectionInfo)GetSelectedServer().Tag;
 					dialog.stringRootNC = ((ServerConnectionInfo)GetSelectedServer().Tag).GetMyNC(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName); 
 
@@ -2922,14 +2923,8 @@ namespace LDAPManager
 			dialog.stringDestinationContainer = ((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName;
 
 
-			System.Windows.Forms.TreeNode rootNC = treeViewDirectory.SelectedNode;
-			// Walks up to the depth-1 node, the naming-context root below the server, and uses its
-			// DN as the root for the dialog. This requires the selection to be below a server
-			// node; on a server node, rootNC.Parent is null and this line throws.
-			while (rootNC.Parent.Parent != null)
-				rootNC = rootNC.Parent;
-
-			dialog.stringRootNC = ((ObjectProperties)rootNC.Tag).distinguishedName;
+			// The naming context of the selected entry, where the next free uidNumber is searched.
+			dialog.stringRootNC = ((ServerConnectionInfo)GetSelectedServer().Tag).GetMyNC(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName);
 			dialog.pageSize=pageSize;
 
 
@@ -2966,11 +2961,7 @@ namespace LDAPManager
 			NewPosixGroup dialog = new NewPosixGroup();
 
 			dialog.serverConnectionInfo=(ServerConnectionInfo)GetSelectedServer().Tag;
-			System.Windows.Forms.TreeNode rootNC = treeViewDirectory.SelectedNode;
-			while (rootNC.Parent.Parent != null)
-				rootNC = rootNC.Parent;
-
-			dialog.stringRootNC = ((ObjectProperties)rootNC.Tag).distinguishedName;
+			dialog.stringRootNC = ((ServerConnectionInfo)GetSelectedServer().Tag).GetMyNC(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName);
 
 
 			dialog.stringDestinationContainer = ((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName;
@@ -3008,11 +2999,7 @@ namespace LDAPManager
 
 			dialog.serverConnectionInfo=(ServerConnectionInfo)GetSelectedServer().Tag;
 
-			System.Windows.Forms.TreeNode rootNC = treeViewDirectory.SelectedNode;
-			while (rootNC.Parent.Parent != null)
-				rootNC = rootNC.Parent;
-
-			dialog.stringRootNC = ((ObjectProperties)rootNC.Tag).distinguishedName;
+			dialog.stringRootNC = ((ServerConnectionInfo)GetSelectedServer().Tag).GetMyNC(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName);
 			dialog.stringDestinationContainer = ((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName;
 			dialog.pageSize=pageSize;
 			

@@ -15,9 +15,9 @@ namespace LDAPManager
 
         private void InitializeComponent()
         {
-            this.labelOperation = new LDAPManager.CrossThreadLabel();
-            this.labelProgress = new LDAPManager.CrossThreadLabel();
-            this.progressBarLoading = new LDAPManager.CrossThreadProgressBar();
+            this.labelOperation = new CrossThreadLabel();
+            this.labelProgress = new CrossThreadLabel();
+            this.progressBarLoading = new CrossThreadProgressBar();
             this.SuspendLayout();
             // 
             // labelOperation
@@ -61,8 +61,8 @@ namespace LDAPManager
 
         }
 
-        public LDAPManager.CrossThreadLabel labelOperation;
-        public LDAPManager.CrossThreadLabel labelProgress;
-        public LDAPManager.CrossThreadProgressBar progressBarLoading;
+        public CrossThreadLabel labelOperation;
+        public CrossThreadLabel labelProgress;
+        public CrossThreadProgressBar progressBarLoading;
     }
 }

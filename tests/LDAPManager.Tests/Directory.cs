@@ -100,7 +100,20 @@ namespace LDAPManager.Tests
         /// Runs the action while every modal dialog that it opens (a message box, a file dialog)
         /// is answered at once with the given result.
         /// </summary>
+        public static object Call(object form, string method, params object[] arguments)
+        {
+            return form.GetType().GetMethod(method, Any).Invoke(form, arguments);
+        }
+
         public static void Answering(DialogResult answer, Action action)
+        {
+            Answering(answer, action, null);
+        }
+
+        /// <summary>
+        /// As Answering, with fill run on each dialog before it is answered.
+        /// </summary>
+        public static void Answering(DialogResult answer, Action action, Action<Form> fill)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -111,8 +124,13 @@ namespace LDAPManager.Tests
                 foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
                 {
                     if (!open.Modal || !open.Visible) continue;
-                    if (seen.Contains(open)) open.DialogResult = answer;
-                    else seen.Add(open);
+                    if (!seen.Contains(open))
+                    {
+                        seen.Add(open);
+                        continue;
+                    }
+                    if (fill != null) fill(open);
+                    open.DialogResult = answer;
                 }
             };
             timer.Start();

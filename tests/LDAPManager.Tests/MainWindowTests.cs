@@ -1,0 +1,167 @@
+using System;
+using System.DirectoryServices.Protocols;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LDAPManager.Tests
+{
+    public class MainWindowTests
+    {
+        static LDAPManager Connected(out TreeView tree)
+        {
+            ServerConnectionInfo info = new ServerConnectionInfo();
+            info.stringServerName = Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1";
+            info.port = decimal.Parse(Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890");
+            info.stringUserName = "cn=admin," + Directory.Base;
+            info.stringPassword = "secret";
+            info.authType = AuthType.Basic;
+            info.stringConnectionName = "local";
+            new LdapConnection(info.stringServerName + ":" + info.port).Bind();
+
+            LDAPManager window = new LDAPManager();
+            window.OpenNewServerConnection(info);
+            tree = Dialog.Get<TreeView>(window, "treeViewDirectory");
+            return window;
+        }
+
+        /// <summary>Selects the node as a click does and lists its children and attributes.</summary>
+        static TreeNode Open(LDAPManager window, TreeView tree, TreeNode parent, string text)
+        {
+            TreeNode node = null;
+            foreach (TreeNode child in parent.Nodes)
+                if (child.Text == text) node = child;
+            Assert.NotNull(node);
+            tree.SelectedNode = node;
+            window.RefreshView();
+            return node;
+        }
+
+        static TreeNode OpenEntry(LDAPManager window, TreeView tree, params string[] path)
+        {
+            TreeNode node = Open(window, tree, tree.Nodes[tree.Nodes.Count - 1], "Directory");
+            node = Open(window, tree, node, Directory.Base);
+            foreach (string text in path) node = Open(window, tree, node, text);
+            return node;
+        }
+
+        static ListViewItem Row(LDAPManager window, string attribute)
+        {
+            foreach (ListViewItem item in Dialog.Get<ListView>(window, "listViewDetails").Items)
+                if (item.Text == attribute) return item;
+            return null;
+        }
+
+        [Fact]
+        public void NewServerConnectionFillsTheTreeAndTheDetailsList()
+        {
+            TreeView tree;
+            LDAPManager window = Connected(out tree);
+            TreeNode server = tree.Nodes[tree.Nodes.Count - 1];
+            Assert.Equal("local", server.Text);
+            Assert.NotNull(server.Nodes["Searches"]);
+
+            OpenEntry(window, tree, "people", "Alice Smith");
+            Assert.Equal("alice@example.com", Row(window, "mail").SubItems[1].Text);
+            Assert.Equal("String", Row(window, "mail").SubItems[2].Text);
+            Assert.Equal("RAW(10 bytes)", Row(window, "jpegPhoto").SubItems[1].Text);
+            Assert.Equal("Binary", Row(window, "jpegPhoto").SubItems[2].Text);
+        }
+
+        [Fact]
+        public void EditAttributeReplacesAValueAndAnEmptyValueDeletesIt()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "edits", "cn=editme");
+            string dn = "cn=editme," + container;
+            info.ldapConnection.SendRequest(new ModifyRequest(dn, DirectoryAttributeOperation.Add, "description", "old"));
+
+            TreeView tree;
+            LDAPManager window = Connected(out tree);
+            OpenEntry(window, tree, "edits", "editme");
+            ListView details = Dialog.Get<ListView>(window, "listViewDetails");
+            IntPtr handle = details.Handle;
+
+            foreach (string value in new[] { "new", "" })
+            {
+                Row(window, "description").Selected = true;
+                Dialog.Answering(DialogResult.OK, () => Dialog.Call(window, "EditAttribute"), dialog =>
+                {
+                    if (dialog is EditAttribute) ((EditAttribute)dialog).textBoxAttribute.Text = value;
+                });
+                DirectoryAttribute stored = info.GetObject(dn, "description").Attributes["description"];
+                if (value.Length > 0) Assert.Equal(value, stored[0]);
+                else Assert.Null(stored);
+            }
+        }
+
+        [Fact]
+        public void DeleteNodeRemovesTheSubtreeAndItsNode()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "trash", "ou=inner", "cn=leaf");
+            Directory.Add(info, "cn=deep,ou=inner," + container, "person");
+
+            TreeView tree;
+            LDAPManager window = Connected(out tree);
+            TreeNode node = OpenEntry(window, tree, "trash");
+            TreeNode parent = node.Parent;
+            Dialog.Answering(DialogResult.Yes, () => Dialog.Call(window, "DeleteNode"));
+
+            Assert.Empty(info.GetObjects(Directory.Base, 100, null, "(ou=trash)"));
+            Assert.False(parent.Nodes.Contains(node));
+        }
+
+        [Fact]
+        public void ProfileOpensWithItsEncryptedPasswordAndSearches()
+        {
+            LDAPManager window = new LDAPManager();
+            string key = Dialog.Get<string>(window, "passwordEncryptionKey");
+            Cipher cipher = new Cipher();
+            Assert.Equal("", cipher.Decrypt(cipher.EncryptPassword("", key), key));
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[]
+            {
+                "ConnetionName: profile",
+                "HostName: " + (Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1"),
+                "Port: " + (Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890"),
+                "Auth: 1",
+                "UserName: cn=admin," + Directory.Base,
+                "Password: " + cipher.EncryptPassword("secret", key),
+                "SSL: False",
+                "DisableSchemaLoad: True",
+                "ShowSchemaNode: False",
+                "ShowConfigNode: False",
+                "ShowMonitorNode: False",
+                "Search: persons#" + Directory.People + ";(objectClass=person)"
+            });
+
+            Dialog.Call(window, "OpenConnection", file);
+            File.Delete(file);
+
+            TreeNode server = Dialog.Get<TreeView>(window, "treeViewDirectory").Nodes[0];
+            Assert.Equal("profile", server.Text);
+            Assert.Equal("secret", ((ServerConnectionInfo)server.Tag).stringPassword);
+            TreeNode search = server.Nodes["Searches"].Nodes[0];
+            Assert.Equal("persons", search.Text);
+            Assert.Equal(Directory.People + ";(objectClass=person)", search.ToolTipText);
+            Assert.Equal(file, Dialog.Get<string[]>(window, "recentFiles")[3]);
+        }
+
+        [Fact]
+        public void RecentFilesShiftAndAreKeptInTheRegistry()
+        {
+            LDAPManager window = new LDAPManager();
+            window.LoadRegistryParameters();
+            window.AddNewRecentFile("first.ldm");
+            window.AddNewRecentFile("second.ldm");
+            string[] recent = Dialog.Get<string[]>(window, "recentFiles");
+            Assert.Equal("first.ldm", recent[2]);
+            Assert.Equal("second.ldm", recent[3]);
+
+            LDAPManager next = new LDAPManager();
+            next.LoadRegistryParameters();
+            Assert.Equal(recent, Dialog.Get<string[]>(next, "recentFiles"));
+        }
+    }
+}
