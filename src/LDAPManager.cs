@@ -1326,7 +1326,7 @@ namespace LDAPManager
 
 		private void treeViewDirectory_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
-			foreach(ListViewItem item in listViewDetails.Items)
+			foreach(ListViewItem item in new System.Collections.ArrayList(listViewDetails.Items))
 			{
 				item.Remove();
 			}
@@ -2288,7 +2288,7 @@ namespace LDAPManager
 				{
 					if (MessageBox.Show("Are you sure you would like to remove this connection?","Confirm",MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
-						foreach(ListViewItem item in listViewDetails.Items)
+						foreach(ListViewItem item in new System.Collections.ArrayList(listViewDetails.Items))
 						{
 							item.Remove();
 						}

@@ -41,7 +41,7 @@ namespace LDAPManager.Tests
             Assert.Contains("dn: ou=people,dc=example,dc=com", ldif);
             Assert.Contains("dn: cn=Alice Smith,ou=people,dc=example,dc=com\r\nobjectClass: inetOrgPerson", ldif.Replace(Environment.NewLine, "\r\n"));
             Assert.Contains("mail: alice@example.com", ldif);
-            Assert.Contains("jpegPhoto:: /9j/4AAQSkZJRg==", ldif);
+            Assert.Contains("jpegPhoto:: /9j/4AAQSkZJRgABAQAAAQABAAD/2wBDAAMCAgICAgMCAgIDAwMDBAYEBAQEBAgGBgUGCQgKCgkICQkKDA8MCgsOCwkJDRENDg8QEBEQCgwSExIQEw8QEBD/wAALCAACAAIBAREA/8QAFAABAAAAAAAAAAAAAAAAAAAAA//EABQQAQAAAAAAAAAAAAAAAAAAAAD/2gAIAQEAAD8AJ//Z", ldif);
             Assert.Contains("uidNumber: 1001", ldif);
 
             string csv = Export(info, Directory.People, "(objectClass=person)", "radioButtonCSVFormat");

@@ -61,10 +61,18 @@ namespace LDAPManager.Tests
             Assert.Equal("local", server.Text);
             Assert.NotNull(server.Nodes["Searches"]);
 
-            OpenEntry(window, tree, "people", "Alice Smith");
+            TreeNode alice = OpenEntry(window, tree, "people", "Alice Smith");
+            // Selecting the entry as a click does clears the rows of the entry shown before.
+            IntPtr handle = Dialog.Get<ListView>(window, "listViewDetails").Handle;
+            tree.SelectedNode = alice.Parent;
+            Dialog.Call(window, "treeViewDirectory_AfterSelect", tree, new TreeViewEventArgs(alice.Parent));
+            tree.SelectedNode = alice;
+            Dialog.Call(window, "treeViewDirectory_AfterSelect", tree, new TreeViewEventArgs(alice));
+            // objectClass, cn, sn, uid, mail and jpegPhoto, one value each.
+            Assert.Equal(6, Dialog.Get<ListView>(window, "listViewDetails").Items.Count);
             Assert.Equal("alice@example.com", Row(window, "mail").SubItems[1].Text);
             Assert.Equal("String", Row(window, "mail").SubItems[2].Text);
-            Assert.Equal("RAW(10 bytes)", Row(window, "jpegPhoto").SubItems[1].Text);
+            Assert.Equal("RAW(159 bytes)", Row(window, "jpegPhoto").SubItems[1].Text);
             Assert.Equal("Binary", Row(window, "jpegPhoto").SubItems[2].Text);
         }
 
