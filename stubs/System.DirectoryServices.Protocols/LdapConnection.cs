@@ -84,6 +84,11 @@ namespace System.DirectoryServices.Protocols
             {
                 throw LdapException.From(ex);
             }
+            catch (Exception ex) when (!(ex is LdapException))
+            {
+                // A refused certificate or a failed TLS handshake.
+                throw new LdapException(Ldap.LdapException.CONNECT_ERROR, (ex.InnerException ?? ex).Message);
+            }
         }
 
         private void Open()
