@@ -6,7 +6,7 @@ set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
-packages="mono-runtime libmono-system-windows-forms4.0-cil libmono-system-drawing4.0-cil libmono-ldap4.0-cil libgdiplus xvfb xauth slapd ldap-utils"
+packages="mono-runtime mono-devel libmono-system-windows-forms4.0-cil libmono-system-drawing4.0-cil libmono-ldap4.0-cil libgdiplus xvfb xauth slapd ldap-utils"
 missing=""
 for p in $packages; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
