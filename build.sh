@@ -21,7 +21,7 @@ case "${1:-test}" in
 test)
     dotnet build tests/LDAPManager.Tests -v q -nologo
     ldap/slapd.sh start
-    xvfb-run -a dotnet test tests/LDAPManager.Tests --no-build -nologo
+    timeout 1200 xvfb-run -a dotnet test tests/LDAPManager.Tests --no-build -nologo
     ;;
 start)
     dotnet build src -v q -nologo
