@@ -28,8 +28,14 @@ namespace System.DirectoryServices.Protocols
 
         internal static LdapException From(Ldap.LdapException ex)
         {
-            string text = ex.LdapErrorMessage;
-            return new LdapException(ex.ResultCode, ex.resultCodeToString() + (String.IsNullOrEmpty(text) ? "" : ". " + text));
+            return Of(ex.ResultCode, ex.LdapErrorMessage);
+        }
+
+        /// <summary>The result code's name, then the server's own text when it sent one.</summary>
+        internal static LdapException Of(int resultCode, string serverText)
+        {
+            return new LdapException(resultCode, Ldap.LdapException.resultCodeToString(resultCode)
+                + (String.IsNullOrEmpty(serverText) ? "" : ". " + serverText));
         }
     }
 
@@ -127,11 +133,7 @@ namespace System.DirectoryServices.Protocols
                     LdapResponse response = message as LdapResponse;
                     if (response == null) continue;
                     if (response.ResultCode != 0)
-                    {
-                        string text = response.ErrorMessage;
-                        throw new LdapException(response.ResultCode, Ldap.LdapException.resultCodeToString(response.ResultCode)
-                            + (String.IsNullOrEmpty(text) ? "" : ". " + text));
-                    }
+                        throw LdapException.Of(response.ResultCode, response.ErrorMessage);
                     if (search != null) return new SearchResponse(entries, response.Controls);
                     return request.NewResponse();
                 }
