@@ -14,20 +14,31 @@ namespace LDAPManager.Tests
     {
         public const string Base = "dc=example,dc=com";
         public const string People = "ou=people,dc=example,dc=com";
+        public static readonly string Host = Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1";
+        public static readonly string Port = Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890";
 
-        public static ServerConnectionInfo Connect(bool anonymous = false)
+        /// <summary>
+        /// The connection settings of the local server, as the Connection dialog would give them.
+        /// Fails at once when no server answers, where Connect would wait on its message box.
+        /// </summary>
+        public static ServerConnectionInfo Settings(bool anonymous = false)
         {
             ServerConnectionInfo info = new ServerConnectionInfo();
-            info.stringServerName = Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1";
-            info.port = decimal.Parse(Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890");
+            info.stringServerName = Host;
+            info.port = decimal.Parse(Port);
             if (!anonymous)
             {
                 info.stringUserName = "cn=admin," + Base;
                 info.stringPassword = "secret";
                 info.authType = AuthType.Basic;
             }
-            // Fails at once when no server answers, where Connect would wait on its message box.
-            new LdapConnection(info.stringServerName + ":" + info.port).Bind();
+            new LdapConnection(Host + ":" + Port).Bind();
+            return info;
+        }
+
+        public static ServerConnectionInfo Connect(bool anonymous = false)
+        {
+            ServerConnectionInfo info = Settings(anonymous);
             Assert.True(info.Connect());
             Assert.True(info.GetNamingContexts());
             info.GetServerFeatures();

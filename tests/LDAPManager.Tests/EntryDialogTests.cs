@@ -10,7 +10,7 @@ namespace LDAPManager.Tests
     {
         static void Bind(string dn, string password)
         {
-            LdapConnection connection = new LdapConnection((Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1") + ":" + (Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890"));
+            LdapConnection connection = new LdapConnection(Directory.Host + ":" + Directory.Port);
             connection.AuthType = AuthType.Basic;
             connection.Credential = new NetworkCredential(dn, password);
             connection.Bind();

@@ -10,14 +10,8 @@ namespace LDAPManager.Tests
     {
         static LDAPManager Connected(out TreeView tree)
         {
-            ServerConnectionInfo info = new ServerConnectionInfo();
-            info.stringServerName = Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1";
-            info.port = decimal.Parse(Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890");
-            info.stringUserName = "cn=admin," + Directory.Base;
-            info.stringPassword = "secret";
-            info.authType = AuthType.Basic;
+            ServerConnectionInfo info = Directory.Settings();
             info.stringConnectionName = "local";
-            new LdapConnection(info.stringServerName + ":" + info.port).Bind();
 
             LDAPManager window = new LDAPManager();
             window.OpenNewServerConnection(info);
@@ -131,8 +125,8 @@ namespace LDAPManager.Tests
             File.WriteAllLines(file, new[]
             {
                 "ConnetionName: profile",
-                "HostName: " + (Environment.GetEnvironmentVariable("LDAP_HOST") ?? "127.0.0.1"),
-                "Port: " + (Environment.GetEnvironmentVariable("LDAP_PORT") ?? "3890"),
+                "HostName: " + Directory.Host,
+                "Port: " + Directory.Port,
                 "Auth: 1",
                 "UserName: cn=admin," + Directory.Base,
                 "Password: " + cipher.EncryptPassword("secret", key),
