@@ -20,7 +20,8 @@ namespace LDAPManager
 
         /// <summary>
         /// Shows the window and keeps its messages flowing on this thread until the thread is
-        /// aborted; it hides again then, so the same window can be begun once more.
+        /// aborted; it hides again then and lets go of its handle, which belongs to this thread,
+        /// so the same window can be begun once more from another.
         /// </summary>
         public void Begin()
         {
@@ -40,6 +41,7 @@ namespace LDAPManager
                     Thread.Sleep(50);
                 }
                 this.Hide();
+                this.DestroyHandle();
             }
         }
 

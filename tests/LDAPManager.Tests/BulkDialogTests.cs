@@ -9,7 +9,7 @@ namespace LDAPManager.Tests
 {
     public class BulkDialogTests
     {
-        static string Export(ServerConnectionInfo info, string dn, string filter, string format)
+        static Export OpenExport(ServerConnectionInfo info, string dn, string filter)
         {
             Export export = null;
             // Its constructor asks for the file with a save dialog.
@@ -18,6 +18,11 @@ namespace LDAPManager.Tests
             export.destinationDN = dn;
             export.textBoxFilter.Text = filter;
             Dialog.Run(export, "Export_Load");
+            return export;
+        }
+
+        static string Export(Export export, string format)
+        {
             string file = Path.GetTempFileName();
             Dialog.Get<TextBox>(export, "textBoxFileName").Text = file;
             Dialog.Check(export, "radioButtonUseFilter");
@@ -37,14 +42,17 @@ namespace LDAPManager.Tests
             ServerConnectionInfo info = Directory.Connect();
             Assert.True(info.LoadSchema());
 
-            string ldif = Export(info, Directory.People, "", "radioButtonLDIFFormat");
+            Export export = OpenExport(info, Directory.People, "");
+            string ldif = Export(export, "radioButtonLDIFFormat");
             Assert.Contains("dn: ou=people,dc=example,dc=com", ldif);
             Assert.Contains("dn: cn=Alice Smith,ou=people,dc=example,dc=com\r\nobjectClass: inetOrgPerson", ldif.Replace(Environment.NewLine, "\r\n"));
             Assert.Contains("mail: alice@example.com", ldif);
             Assert.Contains("jpegPhoto:: /9j/4AAQSkZJRgABAQAAAQABAAD/2wBDAAMCAgICAgMCAgIDAwMDBAYEBAQEBAgGBgUGCQgKCgkICQkKDA8MCgsOCwkJDRENDg8QEBEQCgwSExIQEw8QEBD/wAALCAACAAIBAREA/8QAFAABAAAAAAAAAAAAAAAAAAAAA//EABQQAQAAAAAAAAAAAAAAAAAAAAD/2gAIAQEAAD8AJ//Z", ldif);
             Assert.Contains("uidNumber: 1001", ldif);
 
-            string csv = Export(info, Directory.People, "(objectClass=person)", "radioButtonCSVFormat");
+            // The same dialog exports once more (its progress window is begun again).
+            export.textBoxFilter.Text = "(objectClass=person)";
+            string csv = Export(export, "radioButtonCSVFormat");
             string[] lines = csv.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             List<string> header = new List<string>(lines[0].Split(','));
             string alice = Array.Find(lines, line => line.Contains("alice@example.com"));
@@ -52,7 +60,7 @@ namespace LDAPManager.Tests
             Assert.Equal(3, lines.Length);
 
             // A saved search's export puts its filter in the box before the dialog loads.
-            string bob = Export(info, Directory.People, "(uid=bob)", "radioButtonLDIFFormat");
+            string bob = Export(OpenExport(info, Directory.People, "(uid=bob)"), "radioButtonLDIFFormat");
             Assert.Contains("dn: cn=Bob Jones", bob);
             Assert.DoesNotContain("Alice", bob);
         }
