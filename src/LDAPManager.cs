@@ -1395,7 +1395,10 @@ namespace LDAPManager
 
 				// A ToolStripItem has a single owner, so adding these items here moves them out of
 				// the main Edit menu (toolStripMenuItemEdit_Click moves them back). Re-adding them
-				// on every right-click keeps the context menu's Edit submenu populated.
+				// on every right-click keeps the context menu's Edit submenu populated. Mono's Add
+				// leaves an item in its old menu too, where it is no longer drawn, so that menu is
+				// emptied first.
+				toolStripMenuItemEdit.DropDownItems.Clear();
 				editToolStripMenuItem.DropDownItems.Add(thisObjectToolStripMenuItem);
 				editToolStripMenuItem.DropDownItems.Add(setPasswordToolStripMenuItem);
 				editToolStripMenuItem.DropDownItems.Add(newToolStripMenuItem1);
@@ -1600,7 +1603,7 @@ namespace LDAPManager
 							// node is removed only if RecursiveDelete returns without throwing.
 							ldapProcesses.operationFailed = false;
 							ldapProcesses.RecursiveDelete(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName);
-							treeViewDirectory.SelectedNode.Remove();
+							RemoveSelectedNode();
 
 						}
 					}
@@ -1666,7 +1669,7 @@ namespace LDAPManager
 
 						ModifyDNResponse response = (ModifyDNResponse) ldapConnection.SendRequest(modiftDN);
 
-						treeViewDirectory.SelectedNode.Remove();
+						RemoveSelectedNode();
 					}
 					catch(Exception ex)
 					{
@@ -1710,6 +1713,18 @@ namespace LDAPManager
 			while (node.Parent != null)
 				node = node.Parent;
 			return node;
+		}
+
+		/// <summary>
+		/// Removes the selected node and selects the node after it, else the one before it, else
+		/// its parent, as the Windows tree does; Mono's tree leaves no node selected when the last
+		/// child goes, and the commands that read the selection then fail.
+		/// </summary>
+		private void RemoveSelectedNode()
+		{
+			System.Windows.Forms.TreeNode removed = treeViewDirectory.SelectedNode;
+			treeViewDirectory.SelectedNode = removed.NextNode ?? removed.PrevNode ?? removed.Parent;
+			removed.Remove();
 		}
 
 		private void renameToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -2295,7 +2310,7 @@ namespace LDAPManager
 
 						
 
-						treeViewDirectory.SelectedNode.Remove();
+						RemoveSelectedNode();
 					}
 				}
 
@@ -3095,7 +3110,9 @@ namespace LDAPManager
 		private void toolStripMenuItemEdit_Click(object sender, System.EventArgs e)
 		{
 			// Takes the shared edit items back from the context menu's Edit submenu (see
-			// treeViewDirectory_NodeMouseClick) before showing this drop-down.
+			// treeViewDirectory_NodeMouseClick) before showing this drop-down, emptying that
+			// submenu first (Mono's Add does not take them out of it).
+			editToolStripMenuItem.DropDownItems.Clear();
 			toolStripMenuItemEdit.DropDownItems.Add(thisObjectToolStripMenuItem);
 			toolStripMenuItemEdit.DropDownItems.Add(setPasswordToolStripMenuItem);
 			toolStripMenuItemEdit.DropDownItems.Add(newToolStripMenuItem1);
@@ -3141,7 +3158,7 @@ namespace LDAPManager
 			{
 				// The old search node is removed and SaveSearch adds a replacement built from the
 				// edited values.
-				treeViewDirectory.SelectedNode.Remove();
+				RemoveSelectedNode();
 				ldapProcesses.SaveSearch(dialog.destinationDN,dialog.searchFilter,dialog.textBoxSearchName.Text);
 			}
 		}
@@ -3150,7 +3167,7 @@ namespace LDAPManager
 		{
 			if (MessageBox.Show("Are you sure you would like to delete this search?","Confirm",MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				treeViewDirectory.SelectedNode.Remove();
+				RemoveSelectedNode();
 			}
 		}
 

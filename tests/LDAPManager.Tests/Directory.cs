@@ -107,15 +107,15 @@ namespace LDAPManager.Tests
             else ((CheckBox)control).Checked = value;
         }
 
-        /// <summary>
-        /// Runs the action while every modal dialog that it opens (a message box, a file dialog)
-        /// is answered at once with the given result.
-        /// </summary>
         public static object Call(object form, string method, params object[] arguments)
         {
             return form.GetType().GetMethod(method, Any).Invoke(form, arguments);
         }
 
+        /// <summary>
+        /// Runs the action while every modal dialog that it opens (a message box, a file dialog)
+        /// is answered at once with the given result.
+        /// </summary>
         public static void Answering(DialogResult answer, Action action)
         {
             Answering(answer, action, null);

@@ -98,6 +98,27 @@ namespace LDAPManager.Tests
         }
 
         [Fact]
+        public void EditMenuAndTheEntrysRightClickMenuPassTheEditCommandsBetweenThem()
+        {
+            TreeView tree;
+            LDAPManager window = Connected(out tree);
+            TreeNode alice = OpenEntry(window, tree, "people", "Alice Smith");
+            ToolStripMenuItem menuBarEdit = Dialog.Get<ToolStripMenuItem>(window, "toolStripMenuItemEdit");
+            ToolStripMenuItem rightClickEdit = Dialog.Get<ToolStripMenuItem>(window, "editToolStripMenuItem");
+
+            // An item that two menus hold is drawn in neither, so each takes them all from the other.
+            Dialog.Run(window, "toolStripMenuItemEdit_Click");
+            Assert.Equal(5, menuBarEdit.DropDownItems.Count);
+            Assert.Empty(rightClickEdit.DropDownItems);
+            menuBarEdit.HideDropDown();
+
+            Dialog.Call(window, "treeViewDirectory_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(alice, MouseButtons.Right, 1, 0, 0));
+            Dialog.Get<ContextMenuStrip>(window, "contextMenuStripLDAPManager").Close();
+            Assert.Empty(menuBarEdit.DropDownItems);
+            Assert.Equal(5, rightClickEdit.DropDownItems.Count);
+        }
+
+        [Fact]
         public void DeleteNodeRemovesTheSubtreeAndItsNode()
         {
             ServerConnectionInfo info = Directory.Connect();
@@ -112,6 +133,8 @@ namespace LDAPManager.Tests
 
             Assert.Empty(info.GetObjects(Directory.Base, 100, null, "(ou=trash)"));
             Assert.False(parent.Nodes.Contains(node));
+            // A node beside it, or its parent, is selected for the commands that follow.
+            Assert.Same(parent, tree.SelectedNode.Parent);
         }
 
         [Fact]
