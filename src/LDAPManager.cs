@@ -1392,6 +1392,7 @@ namespace LDAPManager
 		{
 			if (e.Button == MouseButtons.Right)
 			{
+				treeViewDirectory.SelectedNode = e.Node;
 
 				// A ToolStripItem has a single owner, so adding these items here moves them out of
 				// the main Edit menu (toolStripMenuItemEdit_Click moves them back). Re-adding them
@@ -3372,6 +3373,7 @@ namespace LDAPManager
 			copy.pageSize = pageSize;
 
 			copy.textBoxQuery.Text = detail[1];
+			copy.radioButtonAdvancedCopy.Checked = true;
 			
 			
 			copy.ShowDialog();

@@ -112,10 +112,14 @@ namespace LDAPManager.Tests
             Assert.Empty(rightClickEdit.DropDownItems);
             menuBarEdit.HideDropDown();
 
-            Dialog.Call(window, "treeViewDirectory_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(alice, MouseButtons.Right, 1, 0, 0));
+            // The right-clicked entry, not the one selected before, is the one the commands act on.
+            TreeNode other = alice.PrevNode ?? alice.NextNode;
+            Dialog.Call(window, "treeViewDirectory_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(other, MouseButtons.Right, 1, 0, 0));
             Dialog.Get<ContextMenuStrip>(window, "contextMenuStripLDAPManager").Close();
             Assert.Empty(menuBarEdit.DropDownItems);
             Assert.Equal(5, rightClickEdit.DropDownItems.Count);
+            Dialog.Run(window, "copyDNToClipboardToolStripMenuItem_Click");
+            Assert.Equal("cn=" + other.Text + "," + Directory.People, Clipboard.GetText());
         }
 
         [Fact]
