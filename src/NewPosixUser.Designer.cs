@@ -253,7 +253,6 @@ namespace LDAPManager
             // radioButtonCrypt
             // 
             this.radioButtonCrypt.AutoSize = true;
-            this.radioButtonCrypt.Checked = true;
             this.radioButtonCrypt.Location = new System.Drawing.Point(10, 19);
             this.radioButtonCrypt.Name = "radioButtonCrypt";
             this.radioButtonCrypt.Size = new System.Drawing.Size(60, 17);

@@ -47,6 +47,8 @@ namespace LDAPManager
             {
                 this.checkBoxAutoGenerateUIDNumber.Hide();
                 this.Text = "Posix User Properties";
+                // A new password is hashed with CRYPT; a new user takes the hash the caller selected.
+                this.radioButtonCrypt.Checked = true;
                 LoadAttributes();
             }
             else

@@ -71,9 +71,9 @@ namespace LDAPManager.Tests
             user.startUIDFrom = 1000;
             user.createPosixAccountAsinetOrgPerson = true;
             user.createPosixAccountAsShadowAccount = true;
+            // As the main window does with the Defaults hash: the focused button is checked as the dialog opens.
             user.radioButtonSha.Select();
-            user.radioButtonSha.Checked = true;
-            Dialog.Run(user, "NewPosixUser_Load");
+            user.Show();
             Assert.Equal("5001", Dialog.Get<TextBox>(user, "textBoxUIDNumber").Text);
             Type(user, "textBoxName", "dave");
             Type(user, "textBoxLastName", "Davis");
@@ -87,6 +87,7 @@ namespace LDAPManager.Tests
             string dn = "cn=dave," + container;
             Assert.Equal(DialogResult.OK, user.DialogResult);
             Assert.Equal("5001", Value(info, dn, "uidNumber"));
+            Assert.StartsWith("{SHA}", Value(info, dn, "userPassword"));
             LdapConnection connection = new LdapConnection(info.stringServerName + ":" + info.port);
             connection.AuthType = AuthType.Basic;
             connection.Credential = new NetworkCredential(dn, "davepw");
@@ -101,8 +102,11 @@ namespace LDAPManager.Tests
             Assert.Equal("/home/dave", Dialog.Get<TextBox>(edit, "textBoxHomeDirectory").Text);
             Type(edit, "textBoxName", "david");
             Type(edit, "textBoxLoginShell", "/bin/sh");
+            Type(edit, "textBoxPassword", "davidpw");
+            Type(edit, "textBoxConfirmPassword", "davidpw");
             Dialog.Run(edit, "buttonOK_Click");
             Assert.Equal("/bin/sh", Value(info, "cn=david," + container, "loginShell"));
+            Assert.StartsWith("{CRYPT}", Value(info, "cn=david," + container, "userPassword"));
         }
 
         [Fact]
