@@ -37,6 +37,8 @@ namespace LDAPManager
             ldapConnectionDirectory = serverConnectionInfo.ldapConnection;
             // Image 4 is the closed blue folder; the tree shows image 5 for the selected node.
             TreeNode node = treeViewBrowseDirectory.Nodes.Add(null, rootNC, 4);
+            // The root is the container returned when OK is pressed before another node is picked.
+            treeViewBrowseDirectory.SelectedNode = node;
 
             // Initial Population
             PopulateTreeNode(node, rootNC);

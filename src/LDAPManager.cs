@@ -1658,10 +1658,10 @@ namespace LDAPManager
 						string dn = ((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName;
 
 
-						// The first comma-separated part is the entry's RDN. For example,
+						// The part before the first unescaped comma is the entry's RDN. For example,
 						// "cn=Smith,ou=people,dc=example,dc=com" gives "cn=Smith", so the entry
 						// keeps its name and only its parent changes.
-						string[] cn = dn.Split(char.Parse(","));
+						string[] cn = System.Text.RegularExpressions.Regex.Split(dn, @"(?<!\\),");
 
 					
 						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName, browse.stringDestinationContainer, cn[0]);
@@ -1869,7 +1869,7 @@ namespace LDAPManager
 						while(sr.EndOfStream != true)
 						{
 							fileline = sr.ReadLine();
-							fileVal = fileline.Split(char.Parse(":"));
+							fileVal = fileline.Split(new char[] { char.Parse(":") }, 2);
 
 							serverConnectionInfo.searches.Add(fileVal[1].Trim(char.Parse(" ")));
 
@@ -2066,15 +2066,15 @@ namespace LDAPManager
 				startUIDFrom = (int)regKeyLDAPManger.GetValue("StartUIDFrom",startUIDFrom);
 
 
-				// Flags are stored as DWORD 1/0 by SaveRegistryParameters and read back through
-				// (int). Convert.ToBoolean treats any non-zero value as true.
-				createGroupsasgroups = Convert.ToBoolean((int)regKeyLDAPManger.GetValue("createGroupsasgroups",createGroupsasgroups));
-				createGroupsasgroupOfNames = Convert.ToBoolean((int)regKeyLDAPManger.GetValue("createGroupsasgroupOfNames",createGroupsasgroupOfNames));
-				createPosixAccountAsinetOrgPerson = Convert.ToBoolean((int)regKeyLDAPManger.GetValue("createposixAccountAsinetOrg",createPosixAccountAsinetOrgPerson));
+				// Flags are stored as DWORD 1/0 by SaveRegistryParameters. Convert.ToBoolean treats
+				// any non-zero value as true, and takes the bool default of a missing value.
+				createGroupsasgroups = Convert.ToBoolean(regKeyLDAPManger.GetValue("createGroupsasgroups",createGroupsasgroups));
+				createGroupsasgroupOfNames = Convert.ToBoolean(regKeyLDAPManger.GetValue("createGroupsasgroupOfNames",createGroupsasgroupOfNames));
+				createPosixAccountAsinetOrgPerson = Convert.ToBoolean(regKeyLDAPManger.GetValue("createposixAccountAsinetOrg",createPosixAccountAsinetOrgPerson));
 
-				newConnectionOnstartUp = Convert.ToBoolean((int)regKeyLDAPManger.GetValue("NewConnectionOnStartUp",newConnectionOnstartUp));
+				newConnectionOnstartUp = Convert.ToBoolean(regKeyLDAPManger.GetValue("NewConnectionOnStartUp",newConnectionOnstartUp));
 
-				createPosixAccountAsShadowAccount = Convert.ToBoolean((int)regKeyLDAPManger.GetValue("createPosixAccountAsShadowAccount",createPosixAccountAsShadowAccount));
+				createPosixAccountAsShadowAccount = Convert.ToBoolean(regKeyLDAPManger.GetValue("createPosixAccountAsShadowAccount",createPosixAccountAsShadowAccount));
 
 
 				string defaultValue = string.Empty;
@@ -2186,8 +2186,10 @@ namespace LDAPManager
 
 			if (defaultsForm.ShowDialog() == DialogResult.OK)
 			{
-				startUIDFrom = Convert.ToInt32(defaultsForm.textBoxStartUIDFrom.Text); 
-				startGIDFrom = Convert.ToInt32(defaultsForm.textBoxStartGIDFrom.Text); 
+				// A start number that is not a number keeps its previous value.
+				int number;
+				if (int.TryParse(defaultsForm.textBoxStartUIDFrom.Text, out number)) startUIDFrom = number;
+				if (int.TryParse(defaultsForm.textBoxStartGIDFrom.Text, out number)) startGIDFrom = number;
 
 				createGroupsasgroupOfNames = defaultsForm.checkBoxGroupOfNames.Checked;
 				createPosixAccountAsShadowAccount=defaultsForm.checkBoxCreatePosixAccountAsShadowAccount.Checked;
@@ -2237,6 +2239,9 @@ namespace LDAPManager
 		public void RecentFileListCreate()
 		{
 
+			// The recent files listed before stand after the last fixed item and are listed anew.
+			while (fileToolStripMenuItem.DropDown.Items.Count > fileToolStripMenuItem.DropDown.Items.IndexOf(toolStripSeparator4) + 1)
+				fileToolStripMenuItem.DropDown.Items.RemoveAt(fileToolStripMenuItem.DropDown.Items.Count - 1);
 			foreach (string text in recentFiles)
 			{
 				// Empty strings mark unused slots. The constructor fills every slot with
@@ -2333,7 +2338,7 @@ namespace LDAPManager
 
 			// Dropping onto a server node (no parent) does nothing, because a server node has no
 			// DN to serve as the new parent.
-			if (destinationNode.Parent != null)
+			if (destinationNode != null && destinationNode.Parent != null)
 			{
 				if (MessageBox.Show("Are you sure you would like to move " + this.nodeToBeDeleted.Text + " to " + ((ObjectProperties)destinationNode.Tag).distinguishedName + "?","Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
@@ -2345,7 +2350,7 @@ namespace LDAPManager
 						// Same RDN-preserving move as MoveNode. The dragged node is remembered in
 						// nodeToBeDeleted by ItemDrag; the string payload from DoDragDrop is not
 						// read here.
-						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName, ((ObjectProperties)destinationNode.Tag).distinguishedName, (((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName).Split(char.Parse(","))[0]);
+						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName, ((ObjectProperties)destinationNode.Tag).distinguishedName, System.Text.RegularExpressions.Regex.Split(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName, @"(?<!\\),")[0]);
 
 						LdapConnection  ldapConnection = ((ServerConnectionInfo)selectedServer.Tag).ldapConnection;
 
@@ -3326,7 +3331,7 @@ namespace LDAPManager
 							string dn = entry.DistinguishedName;
 
 
-							string[] cn = dn.Split(char.Parse(","));
+							string[] cn = System.Text.RegularExpressions.Regex.Split(dn, @"(?<!\\),");
 
 					
 							ModifyDNRequest modiftDN = new ModifyDNRequest(entry.DistinguishedName, browse.stringDestinationContainer, cn[0]);

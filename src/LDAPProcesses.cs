@@ -262,7 +262,7 @@ namespace LDAPManager
                         // Reads the naming contexts from the root entry; each value becomes a
                         // top-level directory node.
                         SearchResultEntry sre = serverinfo.GetObject(null, "namingContexts");
-                        if (sre.Attributes["namingContexts"].Count > 0)
+                        if (sre.Attributes["namingContexts"] != null && sre.Attributes["namingContexts"].Count > 0)
                         {
                             for (int i = 0; i < sre.Attributes["namingContexts"].Count; i++)
                             {
@@ -517,8 +517,8 @@ namespace LDAPManager
                             resControl = (PageResultResponseControl)Response1.Controls[0];
                             requestControl.Cookie = resControl.Cookie;
 
-                            // An empty cookie marks the last page and ends the loop. If the
-                            // control cannot be read, the flag keeps its last value.
+                            // An empty cookie marks the last page and ends the loop, as does a
+                            // control that cannot be read or a next page that cannot be fetched.
                             if (resControl.Cookie.Length > 0)
                             {
                                 boolPagedSearch = true;
@@ -529,7 +529,7 @@ namespace LDAPManager
                                 boolPagedSearch = false;
                             }
                         }
-                        catch { }
+                        catch { boolPagedSearch = false; }
                     } 
                 } while (boolPagedSearch);
 

@@ -519,7 +519,8 @@ namespace LDAPManager
                 foreach (SearchResultEntry res in response.Entries)
                 {
 
-                    //Enumerate Attributes
+                    //Enumerate Attributes; a root entry may hold no naming contexts at all
+                    if (res.Attributes["namingContexts"] != null)
                     for (int i = 0; i < res.Attributes["namingContexts"].Count; i++)
                     {
                         this.namingContexts.Add((String)res.Attributes["namingContexts"][i]);

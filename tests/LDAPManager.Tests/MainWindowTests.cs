@@ -1,5 +1,6 @@
 using System;
 using System.DirectoryServices.Protocols;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -120,6 +121,45 @@ namespace LDAPManager.Tests
             Assert.Equal(5, rightClickEdit.DropDownItems.Count);
             Dialog.Run(window, "copyDNToClipboardToolStripMenuItem_Click");
             Assert.Equal("cn=" + other.Text + "," + Directory.People, Clipboard.GetText());
+        }
+
+        [Fact]
+        public void MoveNodeMovesTheEntryIntoTheContainerShownWhenNoneIsPicked()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "moves", "ou=moved");
+            if (info.GetObjects(Directory.Base, 100, null, "(ou=moved)").Count > 1) Directory.Processes(info).RecursiveDelete("ou=moved," + Directory.Base);
+
+            TreeView tree;
+            LDAPManager window = Connected(out tree);
+            // A drop on the tree's empty space, below every node, moves nothing.
+            Point empty = tree.PointToScreen(new Point(2, tree.ClientSize.Height - 2));
+            Dialog.Call(window, "treeViewDirectory_DragDrop", tree, new DragEventArgs(null, 0, empty.X, empty.Y, DragDropEffects.Move, DragDropEffects.Move));
+
+            OpenEntry(window, tree, "moves", "moved");
+            Dialog.Answering(DialogResult.OK, () => Dialog.Call(window, "MoveNode"), dialog =>
+            {
+                if (dialog is BrowseDirectory) Dialog.Run(dialog, "buttonOK_Click");
+            });
+            Assert.Equal("ou=moved," + Directory.Base, info.GetObject("ou=moved," + Directory.Base, "ou").DistinguishedName);
+        }
+
+        [Fact]
+        public void DefaultsSavesTheOtherSettingsWhenAStartNumberIsNotANumber()
+        {
+            LDAPManager window = new LDAPManager();
+            window.LoadRegistryParameters();
+            bool groupOfNames = Dialog.Get<bool>(window, "createGroupsasgroupOfNames");
+            int startUID = Dialog.Get<int>(window, "startUIDFrom");
+            Dialog.Answering(DialogResult.OK, window.Defaults, dialog =>
+            {
+                ((Defaults)dialog).textBoxStartUIDFrom.Text = "";
+                ((Defaults)dialog).checkBoxGroupOfNames.Checked = !groupOfNames;
+            });
+            Assert.Equal(startUID, Dialog.Get<int>(window, "startUIDFrom"));
+            Assert.Equal(!groupOfNames, Dialog.Get<bool>(window, "createGroupsasgroupOfNames"));
+            window.GetType().GetField("createGroupsasgroupOfNames", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(window, groupOfNames);
+            window.SaveRegistryParameters();
         }
 
         [Fact]
