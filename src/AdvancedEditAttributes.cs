@@ -229,7 +229,10 @@ namespace LDAPManager
                         List<SearchResultEntry> children = this.serverConnectionInfo.FindChildren(researchEntry.DistinguishedName, pageSize, null);
                         foreach (SearchResultEntry entry in children)
                         {
-                            RecursiveModify(entry);
+                            if (!advancedLoading.stop)
+                            {
+                                RecursiveModify(entry);
+                            }
                         }
                     }
                     catch (Exception err)
@@ -249,8 +252,8 @@ namespace LDAPManager
                 List<SearchResultEntry> children = this.serverConnectionInfo.FindChildren(entry.DistinguishedName, pageSize, null);
                 foreach (SearchResultEntry childEntry in children)
                 {
-                    // Stop is checked only before descending. ModifyObject for this entry and the
-                    // top-level loop in ModifyAttributes do not check it.
+                    // Stop is checked before descending, here and in the top-level loop in
+                    // ModifyAttributes.
                     if (!advancedLoading.stop)
                     {
                         RecursiveModify(childEntry);
@@ -266,13 +269,12 @@ namespace LDAPManager
         private void ModifyObject(SearchResultEntry target)
         {
             List<string> currentValues = new List<string>();
-            // Runs outside the try below, so an exception here escapes to the caller. It ends the
-            // caller's loop over children and is logged under the parent's DN, or, in Query mode,
-            // is not caught in this class.
-            List<string> newValues = CreateNewValues(target.DistinguishedName);
+            List<string> newValues;
             List<string> notMatchedValues = new List<string>();
             try
             {
+                // A value that cannot be built fails this entry alone, counted and logged below.
+                newValues = CreateNewValues(target.DistinguishedName);
                 // Re-reads the entry so the attribute and objectClass values are current, whatever
                 // attributes the search returned.
                 SearchResultEntry researchEntry = serverConnectionInfo.GetObject(target.DistinguishedName, attributesToReturn);
@@ -282,9 +284,8 @@ namespace LDAPManager
                 if (ObjectClassMatch(researchEntry.Attributes["objectClass"]))
                 {
                     // Add ignores current values. For Delete and Replace, an entry without the
-                    // attribute yields a null collection, Count throws, and the empty catch skips
-                    // the entry without counting or logging it.
-                    if (radioButtonAdd.Checked == false)
+                    // attribute has no values to match, and nothing is sent for it.
+                    if (radioButtonAdd.Checked == false && researchEntry.Attributes[(string)comboBoxAttributeName.SelectedItem] != null)
                     {
                         //Make a list of the current matching attributes
                         for (int i = 0; i < researchEntry.Attributes[(string)comboBoxAttributeName.SelectedItem].Count; i++)
@@ -348,7 +349,12 @@ namespace LDAPManager
                     SetAttribute(researchEntry.DistinguishedName, currentValues.ToArray(), newValues.ToArray(), notMatchedValues.ToArray());
                 }
             }
-            catch { }
+            catch (Exception err)
+            {
+                failcount++;
+                this.advancedLoading.labelProgress.Text = "Failed: " + failcount.ToString();
+                LogFail(target.DistinguishedName, err);
+            }
         }
         
         private bool ObjectClassMatch(DirectoryAttribute da)
@@ -396,8 +402,9 @@ namespace LDAPManager
                 }
 
                 // Replace writes the new value plus every unmatched value, so only matched values
-                // are removed. With "*", the attribute ends up holding just the new value.
-                if (radioButtonReplace.Checked)
+                // are removed. With "*", the attribute ends up holding just the new value. With no
+                // matching values nothing is replaced.
+                if ((radioButtonReplace.Checked) & (matchValues.Length > 0))
                 {
                     modification.AddRange(newValue);
                     modification.AddRange(notmatchedValue);
@@ -414,11 +421,11 @@ namespace LDAPManager
             }
             catch (Exception err)
             {
-                // Query mode clears this box, so every failure there shows a message box instead
-                // of being counted and logged.
-                if (checkBoxApplyToChildren.Checked == false)
+                // A failure on a single object is shown; in Query mode and on children it is
+                // counted and logged.
+                if (checkBoxApplyToChildren.Checked == false && radioButtonQuery.Checked == false)
                 {
-                    MessageBox.Show("Unable to modify this object. ", err.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Unable to modify this object. " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
@@ -450,18 +457,19 @@ namespace LDAPManager
                 {
                     foreach (string attint in attrib.AttributeName)
                     {
-                        if (valuesArray[i].Contains("$" + attint))
+                        // A placeholder counts only where no longer attribute name goes on from it.
+                        if (System.Text.RegularExpressions.Regex.IsMatch(valuesArray[i], "\\$" + attint + "(?![\\w-])"))
                         {
                             attName[0] = attint;
                             SearchResultEntry researchEntry = serverConnectionInfo.GetObject(DN, attName);
 
                             if (researchEntry.Attributes[attint] == null)
                             {
-                                valuesArray[i] = valuesArray[i].Replace("$" + attint, null);
+                                valuesArray[i] = System.Text.RegularExpressions.Regex.Replace(valuesArray[i], "\\$" + attint + "(?![\\w-])", "");
                             }
                             else
                             {
-                                valuesArray[i] = valuesArray[i].Replace("$" + attint, (string)researchEntry.Attributes[attint][0]);
+                                valuesArray[i] = System.Text.RegularExpressions.Regex.Replace(valuesArray[i], "\\$" + attint + "(?![\\w-])", ((string)researchEntry.Attributes[attint][0]).Replace("$", "$$"));
                             }
                             if (valuesArray[i].Contains("%"))
                             {

@@ -87,7 +87,7 @@ namespace LDAPManager
             {
                 SearchRequest rootsearchRequest = new SearchRequest(dn, "(objectClass=*)", SearchScope.OneLevel, null);
                 // This lists the destination's one-level children. If the whole search fails, the
-                // node is left without children and no message is shown.
+                // node is left without children and the error is shown.
                 SearchResponse root = (SearchResponse)ldapConnectionDestinationDirectory.SendRequest(rootsearchRequest);
 
                 foreach (SearchResultEntry entry in root.Entries)
@@ -106,8 +106,10 @@ namespace LDAPManager
                 }
                 node.Expand();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Unable to list the destination. " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         public TreeNode GetSelectedServer(TreeView treeViewDirectory)
@@ -128,9 +130,17 @@ namespace LDAPManager
              * User must select destination container to which this object will be copyed
              */
             attributesToReturn = new List<string>();
-            // The explicit list asks for every attribute name in the source schema, including
-            // operational ones; "*" returns only user attributes.
-            if (this.checkBoxIncludeOperational.Checked == true)
+            // A simple copy without Copy All Attributes takes the names ticked in Select
+            // Attributes. The explicit list asks for every attribute name in the source schema,
+            // including operational ones; "*" returns only user attributes.
+            if (this.radioButtonSimpleCopy.Checked && !this.checkBoxCopyAllAttributes.Checked)
+            {
+                foreach (ListViewItem item in selectAttributes.listViewObjectClasses.CheckedItems)
+                {
+                    attributesToReturn.Add(item.Text);
+                }
+            }
+            else if (this.checkBoxIncludeOperational.Checked == true)
             {
                 foreach (SchemaAttributeType sa in serverConnectionInfoSource.AttributeTypesList)
                 {
@@ -157,20 +167,20 @@ namespace LDAPManager
                     advancedLoading.labelProgress.Text = "failures: " + failcount.ToString();
                 }
 
-                // The source DN comes from the main tree's selected node Tag; the destination DN
-                // is the Text of the node picked in the browse tree.
-                SearchResultEntry entry = serverConnectionInfoSource.GetObject(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName, attributesToReturn.ToArray());
+                try
+                {
+                    // The source DN comes from the main tree's selected node Tag; the destination DN
+                    // is the Text of the node picked in the browse tree.
+                    SearchResultEntry entry = serverConnectionInfoSource.GetObject(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName, attributesToReturn.ToArray());
 
-                // With Copy This Object checked, the selected entry and its subtree are copied;
-                // otherwise each direct child is copied, with its subtree, straight into the
-                // destination.
-                if (this.checkBoxCopyThisObject.Checked == true)
-                {
-                    this.CopyAllObjects(entry, treeViewBrowseDirectory.SelectedNode.Text);
-                }
-                else
-                {
-                    try
+                    // With Copy This Object checked, the selected entry is copied; otherwise each
+                    // direct child is copied straight into the destination. Copy Children adds
+                    // their subtrees.
+                    if (this.checkBoxCopyThisObject.Checked == true)
+                    {
+                        this.CopyAllObjects(entry, treeViewBrowseDirectory.SelectedNode.Text);
+                    }
+                    else
                     {
                         List<SearchResultEntry> children = serverConnectionInfoSource.FindChildren(entry.DistinguishedName, pageSize, null);
                         foreach (SearchResultEntry child in children)
@@ -179,11 +189,11 @@ namespace LDAPManager
                         }
                         children.Clear();
                     }
-                    catch (Exception exc)
-                    {
-                        failcount++;
-                        this.LogFail(entry.DistinguishedName, exc);
-                    }
+                }
+                catch (Exception exc)
+                {
+                    failcount++;
+                    this.LogFail(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName, exc);
                 }
 
                 if (checkBoxCopyChildren.Checked)
@@ -213,6 +223,7 @@ namespace LDAPManager
                 }
                 catch (Exception exc)
                 {
+                    if (progressThread.IsAlive) progressThread.Abort();
                     failcount++;
                     this.LogFail(textBoxTargetObject.Text, exc);
                 }
@@ -235,9 +246,8 @@ namespace LDAPManager
         }
 
         /// <summary>
-        /// Copies the entry, then walks its children depth first. It recurses whatever the Copy
-        /// Children box says; the box only decides whether the progress dialog's stop flag is
-        /// honoured.
+        /// Copies the entry, then, with Copy Children checked, walks its children depth first, until
+        /// the progress dialog's stop flag is set.
         /// </summary>
         public void CopyAllObjects(SearchResultEntry entry, string objectDestinationDN)
         {
@@ -246,7 +256,7 @@ namespace LDAPManager
                 string SearchResultObjDN = CopyObject(entry, objectDestinationDN);
                 // A null DN means the parent was not added, so its subtree is skipped rather than
                 // attempted under a missing parent.
-                if (SearchResultObjDN != null)
+                if (SearchResultObjDN != null && this.checkBoxCopyChildren.Checked)
                 {
                     try
                     {
@@ -280,10 +290,11 @@ namespace LDAPManager
 
                     /* add the object to dest dir */
                     AddRequest add = new AddRequest();
-                    // The new DN keeps only the source's first RDN and appends the destination
+                    // The new DN keeps only the source's first RDN (up to its first unescaped comma)
+                    // and appends the destination
                     // container, e.g. "cn=Ann,ou=Staff,dc=a" copied into "ou=New,dc=b" becomes
                     // "cn=Ann,ou=New,dc=b".
-                    add.DistinguishedName = t.DistinguishedName.Split(',')[0] + "," + objectDestinationDN;
+                    add.DistinguishedName = System.Text.RegularExpressions.Regex.Split(t.DistinguishedName, @"(?<!\\),")[0] + "," + objectDestinationDN;
 
                     List<string> attributenames = new List<string>();
                     List<string> objectclasses = new List<string>();
@@ -340,7 +351,7 @@ namespace LDAPManager
                     // With Ignore Mismatched checked, failures are counted and logged without a
                     // message box, so a long run is not stopped by prompts.
                     if (!checkBoxIgnoreMismatched.Checked)
-                        MessageBox.Show("Unable to add object. ", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Unable to add object. " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     failcount++;
 
                     advancedLoading.labelProgress.Text = "failures: " + failcount.ToString();
@@ -375,6 +386,8 @@ namespace LDAPManager
             ldapConnectionDestinationDirectory = ((ServerConnectionInfo)treeViewDirectory.Nodes[comboBoxServerConnection.SelectedIndex].Tag).ldapConnection;
 
             TreeNode NewNode = treeViewBrowseDirectory.Nodes.Add(null, (String)comboBoxNamingContext.SelectedItem, 4);
+            // The naming context is the destination until another node is picked.
+            treeViewBrowseDirectory.SelectedNode = NewNode;
             rootNC = (String)comboBoxNamingContext.SelectedItem;
             PopulateTreeNode(NewNode, rootNC);
         }

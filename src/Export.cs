@@ -138,7 +138,9 @@ namespace LDAPManager
 		private void buttonExport_Click(object sender, EventArgs e)
 		{
 			GetAttributeList();
-			levels = (int)numericUpDownLevels.Value;
+			// Export This Node keeps the single level that its radio button set.
+			if (!radioButtonExportThisNode.Checked)
+				levels = (int)numericUpDownLevels.Value;
 			objectsExported = 0;
 			// Cleared so a stop left from an earlier run does not halt this one.
 			advancedLoading.stop = false;
@@ -234,6 +236,7 @@ namespace LDAPManager
 				objectClassTemp += ")";
 			}//else
 
+			StreamWriter SW = null;
 			try
 			{
 				// Base scope tests only this entry against the filter. A parent that fails the
@@ -241,7 +244,7 @@ namespace LDAPManager
 				SearchRequest searchReq = new SearchRequest(destinationDN, objectClassTemp, SearchScope.Base, attributesToReturn.ToArray());
 				LdapConnection ldapConnection = serverConnectionInfo.ldapConnection;
 				SearchResponse searchResponse = (SearchResponse)ldapConnection.SendRequest(searchReq);
-				StreamWriter SW = new StreamWriter(textBoxFileName.Text, true);
+				SW = new StreamWriter(textBoxFileName.Text, true);
 
 				foreach (SearchResultEntry sre in (SearchResultEntryCollection)searchResponse.Entries)
 				{
@@ -252,7 +255,8 @@ namespace LDAPManager
 					{
 						SW.WriteLine("dn: " + sre.DistinguishedName);
 						// objectClass lines are written first and then skipped in the loop below,
-						// so they appear once, right after the dn.
+						// so they appear once, right after the dn, when they were asked for.
+						if (sre.Attributes["objectClass"] != null)
 						for (int counter = 0; counter < sre.Attributes["objectClass"].Count; counter++)
 						{
 							SW.WriteLine("objectClass: " + (string)sre.Attributes["objectClass"][counter]);
@@ -279,20 +283,23 @@ namespace LDAPManager
 					{
 						// Columns follow attributeList in the same order as the header row. Every
 						// attribute ends with a comma even when absent or binary, so columns stay
-						// aligned. Values are joined with ';', e.g. cn {a, b} gives "a;b,".
+						// aligned. Values are joined with ';', e.g. cn {a, b} gives "a;b,"; a column
+						// holding a comma or a quote is quoted, its quotes doubled.
 						foreach (string s in attributeList)
 						{
 							// Only the first value's type is checked, so binary attributes leave
 							// an empty column.
 							if (sre.Attributes[s] != null && sre.Attributes[s][0].GetType().Name == "String")
 							{
+								string column = string.Empty;
 								for (int counter = 0; counter < sre.Attributes[s].Count; counter++)
 								{
-									SW.Write((string)sre.Attributes[s][counter]);
+									column += (string)sre.Attributes[s][counter];
 									if ((sre.Attributes[s].Count - counter) > 1)
-										SW.Write(";");
+										column += ";";
 
 								}//for
+								SW.Write(column.IndexOfAny(new char[] { ',', '"' }) < 0 ? column : "\"" + column.Replace("\"", "\"\"") + "\"");
 							}//if String
 							SW.Write(",");
 						}
@@ -301,7 +308,10 @@ namespace LDAPManager
 				}
 				SW.Close();
 			} catch (Exception exception)
-			{ MessageBox.Show("Unable to Export Object: " + destinationDN + ". " + exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+			{
+				if (SW != null) SW.Close();
+				MessageBox.Show("Unable to Export Object: " + destinationDN + ". " + exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 
 		}//ExportObject
 
@@ -320,7 +330,7 @@ namespace LDAPManager
 
 				return searchResponse.Entries;
 			} catch (Exception exception)
-			{ MessageBox.Show("Unable to enumerate children. ", exception.Message, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+			{ MessageBox.Show("Unable to enumerate children. " + exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
 			return null;
 		}

@@ -21,13 +21,13 @@ namespace LDAPManager.Tests
             return export;
         }
 
-        static string Export(Export export, string format)
+        static string Export(Export export, string format, string attributes = "radioButtonAllAttributes", string scope = "radioButtonExportEntireSubtree")
         {
             string file = Path.GetTempFileName();
             Dialog.Get<TextBox>(export, "textBoxFileName").Text = file;
             Dialog.Check(export, "radioButtonUseFilter");
-            Dialog.Check(export, "radioButtonAllAttributes");
-            Dialog.Check(export, "radioButtonExportEntireSubtree");
+            Dialog.Check(export, attributes);
+            Dialog.Check(export, scope);
             Dialog.Check(export, format);
             Dialog.Check(export, "checkBoxExportBinary", format == "radioButtonLDIFFormat");
             Dialog.Answering(DialogResult.OK, () => Dialog.Run(export, "buttonExport_Click"));
@@ -63,6 +63,17 @@ namespace LDAPManager.Tests
             string bob = Export(OpenExport(info, Directory.People, "(uid=bob)"), "radioButtonLDIFFormat");
             Assert.Contains("dn: cn=Bob Jones", bob);
             Assert.DoesNotContain("Alice", bob);
+
+            // This node alone, whatever the levels box holds; attributes picked without objectClass.
+            export = OpenExport(info, Directory.People, "");
+            Dialog.Get<NumericUpDown>(export, "numericUpDownLevels").Value = 2;
+            Dialog.Get<List<string>>(export, "attributesToReturn").Add("ou");
+            ldif = Export(export, "radioButtonLDIFFormat", "radioButtonSelectAttributes", "radioButtonExportThisNode");
+            Assert.Equal("dn: ou=people,dc=example,dc=com|ou: people||", ldif.Replace(Environment.NewLine, "|"));
+
+            // A column holding a comma is quoted.
+            csv = Export(OpenExport(info, "cn=admins,ou=groups," + Directory.Base, ""), "radioButtonCSVFormat");
+            Assert.Contains(",\"cn=Alice Smith,ou=people,dc=example,dc=com\",", csv);
         }
 
         [Fact]
@@ -128,6 +139,45 @@ namespace LDAPManager.Tests
             Assert.NotNull(info.GetObject("cn=deep,ou=inner,ou=source," + destination, "cn"));
             Assert.NotNull(info.GetObject("cn=top,ou=source," + destination, "cn"));
             Assert.NotNull(info.GetObject("cn=deep,ou=inner," + source, "cn"));
+
+            // This object alone, with only the attributes ticked in Select Attributes.
+            info.ldapConnection.SendRequest(new ModifyRequest(source, DirectoryAttributeOperation.Add, "description", "left behind"));
+            string alone = Directory.AddContainer(info, "alone");
+            copy = new CopyObjects();
+            copy.treeViewDirectory = tree;
+            copy.serverConnectionInfoSource = info;
+            copy.pageSize = 1;
+            Dialog.Run(copy, "BrowseDirectory_Load");
+            browse = Dialog.Get<TreeView>(copy, "treeViewBrowseDirectory");
+            foreach (TreeNode node in browse.Nodes[0].Nodes)
+                if (node.Text == alone) browse.SelectedNode = node;
+            Dialog.Check(copy, "checkBoxCopyChildren", false);
+            Dialog.Check(copy, "checkBoxCopyAllAttributes", false);
+            foreach (ListViewItem item in Dialog.Get<SelectAttributes>(copy, "selectAttributes").listViewObjectClasses.Items)
+                item.Checked = item.Text == "objectClass" || item.Text == "ou";
+            Dialog.Answering(DialogResult.OK, () => Dialog.Run(copy, "buttonOK_Click"));
+            Assert.Equal(2, info.GetObjects(alone, 100, null, null).Count);
+            Assert.Null(info.GetObject("ou=source," + alone, "description").Attributes["description"]);
+        }
+
+        static AdvancedEditAttributes Edit(ServerConnectionInfo info, string container, string mode, string value, bool children, string match = "*", bool stopped = false)
+        {
+            AdvancedEditAttributes edit = new AdvancedEditAttributes();
+            edit.serverConnectionInfo = info;
+            edit.stringDestinationContainer = container;
+            edit.pageSize = 1;
+            Dialog.Run(edit, "AdvancedEditAttributes_Load");
+            Dialog.Get<ComboBox>(edit, "comboBoxAttributeName").SelectedItem = "description";
+            Dialog.Check(edit, "radioButtonAllObjectClasses");
+            Dialog.Check(edit, mode);
+            Dialog.Check(edit, "checkBoxApplyToChildren", children);
+            Dialog.Check(edit, "checkBoxApplyToThisObject", !children);
+            Dialog.Get<TextBox>(edit, "textBoxNewValue").Text = value;
+            Dialog.Get<TextBox>(edit, "textBoxMatchAttribute").Text = match;
+            // As the progress window's Stop button does before the children are reached.
+            Dialog.Get<AdvancedLoading>(edit, "advancedLoading").stop = stopped;
+            Dialog.Answering(DialogResult.Yes, () => Dialog.Run(edit, "buttonOK_Click"));
+            return edit;
         }
 
         [Fact]
@@ -137,23 +187,27 @@ namespace LDAPManager.Tests
             Assert.True(info.LoadSchema());
             string container = Directory.AddContainer(info, "bulk", "cn=p1", "ou=sub");
             Directory.Add(info, "cn=p2,ou=sub," + container, "person");
+            string p1 = "cn=p1," + container;
 
-            AdvancedEditAttributes edit = new AdvancedEditAttributes();
-            edit.serverConnectionInfo = info;
-            edit.stringDestinationContainer = container;
-            edit.pageSize = 1;
-            Dialog.Run(edit, "AdvancedEditAttributes_Load");
-            Dialog.Get<ComboBox>(edit, "comboBoxAttributeName").SelectedItem = "description";
-            Dialog.Check(edit, "radioButtonAllObjectClasses");
-            Dialog.Check(edit, "radioButtonAdd");
-            Dialog.Check(edit, "checkBoxApplyToChildren");
-            Dialog.Check(edit, "checkBoxApplyToThisObject", false);
-            Dialog.Get<TextBox>(edit, "textBoxNewValue").Text = "member of " + "$sn";
-            Dialog.Answering(DialogResult.Yes, () => Dialog.Run(edit, "buttonOK_Click"));
-
-            foreach (string dn in new[] { "cn=p1," + container, "cn=p2,ou=sub," + container })
+            Edit(info, container, "radioButtonAdd", "member of " + "$sn", true);
+            foreach (string dn in new[] { p1, "cn=p2,ou=sub," + container })
                 Assert.Equal("member of Test", info.GetObject(dn, "description").Attributes["description"][0]);
             Assert.Null(info.GetObject(container, "description").Attributes["description"]);
+
+            // $ou is not taken for $o, the shorter name before it in the schema.
+            Edit(info, container, "radioButtonAdd", "$ou", false);
+            Assert.Equal("bulk", info.GetObject(container, "description").Attributes["description"][0]);
+
+            // A Replace whose pattern matches no value leaves the entry as it is.
+            Edit(info, container, "radioButtonReplace", "new", true, "other*");
+            Assert.Equal(1, info.GetObject(p1, "description").Attributes["description"].Count);
+
+            // Stopped before the children: none of them is changed.
+            Edit(info, container, "radioButtonDelete", "", true, "*", true);
+            Assert.Equal("member of Test", info.GetObject(p1, "description").Attributes["description"][0]);
+
+            // A value that cannot be built (no number before %) fails that entry and is counted.
+            Assert.Equal(1, Dialog.Get<int>(Edit(info, container, "radioButtonAdd", "x%$ou", false), "failcount"));
         }
 
         [Fact]
