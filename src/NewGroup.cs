@@ -43,10 +43,11 @@ namespace LDAPManager
                 return;
             }
 
+            // A group that was not added keeps the dialog open.
             if (this.updateObject)
                 this.UpdateAttributes();
-            else
-                this.AddGroup();
+            else if (!this.AddGroup())
+                return;
 
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -72,9 +73,9 @@ namespace LDAPManager
                     objectClasses.Add("groupOfNames");
                 // The DN is the name joined to the container, so "Admins" under
                 // "ou=Groups,dc=example,dc=com" gives "cn=Admins,ou=Groups,dc=example,dc=com".
-                // This field is overwritten here, and the name and description are sent exactly as
-                // typed.
-                this.stringDestinationDN = "cn=" + textBoxGroupName.Text + "," + this.stringDestinationContainer;
+                // This field is overwritten here; the name is escaped in the DN, and the name and
+                // description values are sent exactly as typed.
+                this.stringDestinationDN = "cn=" + System.Text.RegularExpressions.Regex.Replace(textBoxGroupName.Text, @"[,+""\\<>;=]", @"\$0") + "," + this.stringDestinationContainer;
                 AddRequest theRequest = new AddRequest();
                 System.DirectoryServices.Protocols.DirectoryAttribute
                     objectClassdirectoryAttribute = new System.DirectoryServices.Protocols.DirectoryAttribute
@@ -273,8 +274,8 @@ namespace LDAPManager
             string[] userAttributes = { "cn", "description", "member" };
             SearchResultEntry tmpEntry;
 
-            // Any failure, including a missing "cn", is swallowed. The form then shows whatever
-            // was filled in before the error.
+            // Any failure, including a missing "cn", is shown. The form then shows whatever was
+            // filled in before the error.
             try
             {
                 tmpEntry = this.serverConnectionInfo.GetObject(this.stringDestinationDN, userAttributes);
@@ -300,8 +301,11 @@ namespace LDAPManager
                 }
 
             }
-            catch
-            {}
+            catch (Exception exLoad)
+            {
+                MessageBox.Show("Unable to load Group. " + exLoad.Message,
+                    "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -313,7 +317,7 @@ namespace LDAPManager
             // Only the RDN changes; the parent stays stringDestinationContainer.
             ModifyDNRequest renameRequest =
                 new ModifyDNRequest(this.stringDestinationDN, this.stringDestinationContainer,
-                "cn=" + this.textBoxGroupName.Text);
+                "cn=" + System.Text.RegularExpressions.Regex.Replace(this.textBoxGroupName.Text, @"[,+""\\<>;=]", @"\$0"));
             try
             {
                 System.DirectoryServices.Protocols.LdapConnection connection =

@@ -104,9 +104,10 @@ namespace LDAPManager
                 {
                     UpdateAttributes();
                 }
-                else
+                else if (!AddPosixGroup())
                 {
-                    AddPosixGroup();
+                    // A group that was not added keeps the dialog open.
+                    return;
                 }
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -396,8 +397,9 @@ namespace LDAPManager
                     }
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                MessageBox.Show("Unable to load Group. " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }

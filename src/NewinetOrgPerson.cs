@@ -828,12 +828,15 @@ namespace LDAPManager
         private void buttonOK_Click(object sender, EventArgs e)
         {
             // In create mode the optional attributes are modify requests against the new DN, so
-            // they are sent only after the add succeeded.
+            // they are sent only after the add succeeded; a user that was not added keeps the
+            // dialog open.
             if(updateObject)
                 UpdateAttributes();
             else
                 if(AddUser())
                     AddOptionalAttributes();
+                else
+                    return;
 
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -910,8 +913,9 @@ namespace LDAPManager
             if (this.textBoxEmailAddress.Text.Length > 0)
                 AddAttribute("mail", this.textBoxEmailAddress.Text, DirectoryAttributeOperation.Add);
 
-            // The photo is sent only when a file was opened, using the bytes SetImage copied out.
-            if (this.imageStream != null)
+            // The photo is sent only when a file was opened and not removed, using the bytes
+            // SetImage copied out.
+            if (this.imageStream != null && !this.imageRemoved)
                 AddAttribute("jpegPhoto", this.imageRaw, DirectoryAttributeOperation.Add);
 
             if (this.textBoxOrganization.Text.Length > 0)
@@ -939,7 +943,7 @@ namespace LDAPManager
                 AddAttribute("title", this.textBoxTitle.Text, DirectoryAttributeOperation.Add);
 
             if (this.textBoxStreet.Text.Length > 0)
-                AddAttribute("st", this.textBoxStreet.Text, DirectoryAttributeOperation.Add);
+                AddAttribute("street", this.textBoxStreet.Text, DirectoryAttributeOperation.Add);
 
             if (this.textBoxPostalAddress.Text.Length > 0)
                 AddAttribute("homePostalAddress", this.textBoxPostalAddress.Text, DirectoryAttributeOperation.Add);
@@ -1028,12 +1032,13 @@ namespace LDAPManager
             { 
 
                 // imageLoaded means the entry already had a photo when the form opened. That
-                // decides between deleting all values, Replace and Add.
+                // decides between deleting all values, Replace and Add; a photo removed that the
+                // entry never had sends nothing.
                 if (imageLoaded && imageRemoved)
                 {
                     AddAttribute("jpegPhoto", null, DirectoryAttributeOperation.Delete);
                 }
-                else
+                else if (!imageRemoved)
                 {
                     if (imageLoaded)
                     {
@@ -1054,7 +1059,7 @@ namespace LDAPManager
             UpdateAttribute("physicalDeliveryOfficeName", this.textBoxOfficeName.Text, this.UserPhysicalDeliveryOfficeName);
             UpdateAttribute("l", this.textBoxLocation.Text, this.UserLocation);
             UpdateAttribute("title", this.textBoxTitle.Text, this.UserTitle);
-            UpdateAttribute("st", this.textBoxStreet.Text, this.UserStreet);
+            UpdateAttribute("street", this.textBoxStreet.Text, this.UserStreet);
             UpdateAttribute("homePostalAddress", this.textBoxPostalAddress.Text, this.UserPostalAddress);
             UpdateAttribute("telephoneNumber", this.textBoxPhoneNumber.Text, this.UserTelephoneNumber);
             UpdateAttribute("mobile", this.textBoxMobile.Text, this.UserMobile);
@@ -1094,9 +1099,9 @@ namespace LDAPManager
             {
                 sre = serverConnectionInfo.GetObject(stringDestinationDN, attributes);
  
-                // cn is read without a null check. Any failure in this block stops loading there,
-                // and the fields after it keep their empty defaults, which UpdateAttribute then
-                // treats as the previous values.
+                // cn is read without a null check. Any failure in this block stops loading there
+                // and is shown; the fields after it keep their empty defaults, which
+                // UpdateAttribute then treats as the previous values.
                 this.textBoxDirectoryName.Text = UserCN = (string)sre.Attributes["cn"][0];
 
                 if (sre.Attributes["givenName"] != null)
@@ -1147,8 +1152,8 @@ namespace LDAPManager
                 if (sre.Attributes["title"] != null)
                     this.textBoxTitle.Text = UserTitle = (string)sre.Attributes["title"][0];
 
-                if (sre.Attributes["st"] != null)
-                    this.textBoxStreet.Text = UserStreet = (string)sre.Attributes["st"][0];
+                if (sre.Attributes["street"] != null)
+                    this.textBoxStreet.Text = UserStreet = (string)sre.Attributes["street"][0];
 
                 if (sre.Attributes["homePostalAddress"] != null)
                     this.textBoxPostalAddress.Text = UserPostalAddress = (string)sre.Attributes["homePostalAddress"][0];
@@ -1165,8 +1170,9 @@ namespace LDAPManager
                 if (sre.Attributes["facsimileTelephoneNumber"] != null)
                     this.textBoxFax.Text = UserFax = (string)sre.Attributes["facsimileTelephoneNumber"][0];
             }
-            catch 
+            catch (Exception exceptionLoad)
             {
+                MessageBox.Show("Unable to load user. " + exceptionLoad.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1257,9 +1263,9 @@ namespace LDAPManager
         {
             if (openFileDialogjpegPhoto.ShowDialog() == DialogResult.OK)
             {
-                // FileMode.Open needs an existing file. The stream stays open as imageStream
-                // behind the displayed image.
-                this.imageStream = new FileStream(openFileDialogjpegPhoto.FileName, FileMode.Open);
+                // The file is read whole, for reading only, and closed at once; its bytes stay in
+                // imageStream behind the displayed image.
+                this.imageStream = new MemoryStream(File.ReadAllBytes(openFileDialogjpegPhoto.FileName));
                 SetImage();
                 this.imageChanged = true;
                 this.imageRemoved = false;
@@ -1273,7 +1279,7 @@ namespace LDAPManager
         {
             if (openFileDialogjpegPhoto.ShowDialog() == DialogResult.OK)
             {
-                this.imageStream = new FileStream(openFileDialogjpegPhoto.FileName, FileMode.Open);
+                this.imageStream = new MemoryStream(File.ReadAllBytes(openFileDialogjpegPhoto.FileName));
                 SetImage();
                 this.imageChanged = true;
                 this.imageRemoved = false;

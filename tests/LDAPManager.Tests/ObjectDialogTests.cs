@@ -156,6 +156,17 @@ namespace LDAPManager.Tests
             Dialog.Run(group, "buttonOK_Click");
             Assert.Equal(alice, Value(info, "cn=team," + container, "member"));
 
+            // A group that the server refuses (it is there already) keeps the dialog open.
+            group = new NewGroup();
+            group.serverConnectionInfo = info;
+            group.stringDestinationContainer = container;
+            Dialog.Run(group, "NewGroup_Load");
+            Type(group, "textBoxGroupName", "team");
+            Type(group, "textBoxNewMember", alice);
+            Dialog.Run(group, "buttonAdd_Click");
+            Dialog.Answering(DialogResult.OK, () => Dialog.Run(group, "buttonOK_Click"));
+            Assert.NotEqual(DialogResult.OK, group.DialogResult);
+
             NewGroup edit = new NewGroup();
             edit.serverConnectionInfo = info;
             edit.updateObject = true;
@@ -171,6 +182,91 @@ namespace LDAPManager.Tests
             string crew = "cn=crew," + container;
             Assert.Equal("The crew", Value(info, crew, "description"));
             Assert.Equal(2, info.GetObject(crew, "member").Attributes["member"].Count);
+        }
+
+        static NewinetOrgPerson Person(ServerConnectionInfo info, string container, string dn)
+        {
+            NewinetOrgPerson person = new NewinetOrgPerson();
+            person.serverConnectionInfo = info;
+            person.stringDestinationContainer = container;
+            person.updateObject = dn != null;
+            person.stringDestinationDN = dn;
+            Dialog.Run(person, "NewinetOrgPerson_Load");
+            return person;
+        }
+
+        /// <summary>
+        /// Loads a photo as the Load menu item does once its file dialog returns OK (Mono's file
+        /// dialog cannot be answered from a test), then removes it through the menu and presses OK.
+        /// </summary>
+        static void LoadRemovePhotoAndOK(NewinetOrgPerson person, string photo)
+        {
+            const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(NewinetOrgPerson).GetField("imageStream", Any).SetValue(person, new System.IO.MemoryStream(System.IO.File.ReadAllBytes(photo)));
+            Dialog.Call(person, "SetImage");
+            typeof(NewinetOrgPerson).GetField("imageChanged", Any).SetValue(person, true);
+            Assert.Equal("JPEG", Dialog.Get<Label>(person, "labelFormat").Text);
+            Dialog.Run(person, "toolStripMenuItemRemove_Click");
+            Dialog.Answering(DialogResult.OK, () => Dialog.Run(person, "buttonOK_Click"));
+        }
+
+        [Fact]
+        public void NewinetOrgPersonCreatesAUserWithoutTheRemovedPhotoThenEditsIt()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "persons");
+            string photo = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(photo, (byte[])info.GetObject("cn=Alice Smith," + Directory.People, "jpegPhoto").Attributes["jpegPhoto"][0]);
+
+            NewinetOrgPerson person = Person(info, container, null);
+            Type(person, "textBoxFirstName", "Ann");
+            Type(person, "textBoxLastName", "Lee");
+            Type(person, "textBoxStreet", "1 Main Street");
+            LoadRemovePhotoAndOK(person, photo);
+            string ann = "cn=Ann Lee," + container;
+            Assert.Equal("1 Main Street", Value(info, ann, "street"));
+            Assert.Null(Value(info, ann, "st"));
+            Assert.Null(info.GetObject(ann, "jpegPhoto").Attributes["jpegPhoto"]);
+
+            // The same user once more: the server refuses the add and the dialog stays open.
+            person = Person(info, container, null);
+            Type(person, "textBoxFirstName", "Ann");
+            Type(person, "textBoxLastName", "Lee");
+            Dialog.Answering(DialogResult.OK, () => Dialog.Run(person, "buttonOK_Click"));
+            Assert.NotEqual(DialogResult.OK, person.DialogResult);
+
+            person = Person(info, container, ann);
+            Assert.Equal("1 Main Street", Dialog.Get<TextBox>(person, "textBoxStreet").Text);
+            LoadRemovePhotoAndOK(person, photo);
+            Assert.Null(info.GetObject(ann, "jpegPhoto").Attributes["jpegPhoto"]);
+            System.IO.File.Delete(photo);
+
+            // An entry that cannot be loaded says so.
+            bool told = false;
+            Dialog.Answering(DialogResult.OK, () => Person(info, container, "cn=nobody," + container), box => told = true);
+            Assert.True(told);
+        }
+
+        [Fact]
+        public void NewPosixGroupAddsTheGroupWithTheNextGidAndStaysOpenWhenRefused()
+        {
+            ServerConnectionInfo info = Directory.Connect();
+            string container = Directory.AddContainer(info, "posixgroups");
+            foreach (DialogResult expected in new[] { DialogResult.OK, DialogResult.None })
+            {
+                NewPosixGroup group = new NewPosixGroup();
+                group.serverConnectionInfo = info;
+                group.stringDestinationContainer = container;
+                group.stringRootNC = Directory.Base;
+                group.pageSize = 1;
+                group.startGIDFrom = 1000;
+                Dialog.Run(group, "NewPosixGroup_Load");
+                Type(group, "textBoxGroupName", "devs");
+                Dialog.Answering(DialogResult.OK, () => Dialog.Run(group, "buttonOK_Click"));
+                Assert.Equal(expected, group.DialogResult);
+            }
+            // staff holds gidNumber 1001.
+            Assert.Equal("1002", Value(info, "cn=devs," + container, "gidNumber"));
         }
 
         [Fact]
