@@ -106,6 +106,22 @@ namespace LDAPManager.Tests
             Assert.Equal(new List<string> { "account", "person" }, objects);
         }
 
+        /// <summary>The copy dialog for the tree's selected entry, with the destination picked in its browse tree.</summary>
+        static CopyObjects OpenCopy(ServerConnectionInfo info, TreeView tree, string destination)
+        {
+            CopyObjects copy = new CopyObjects();
+            copy.treeViewDirectory = tree;
+            copy.ldapConnectionSourceDirectory = info.ldapConnection;
+            copy.serverConnectionInfoSource = info;
+            copy.textBoxTargetObject.Text = ((ObjectProperties)tree.SelectedNode.Tag).distinguishedName;
+            copy.pageSize = 1;
+            Dialog.Run(copy, "BrowseDirectory_Load");
+            TreeView browse = Dialog.Get<TreeView>(copy, "treeViewBrowseDirectory");
+            foreach (TreeNode node in browse.Nodes[0].Nodes)
+                if (node.Text == destination) browse.SelectedNode = node;
+            return copy;
+        }
+
         [Fact]
         public void CopyObjectsCopiesASubtreeIntoAnotherContainer()
         {
@@ -122,16 +138,7 @@ namespace LDAPManager.Tests
             selected.Tag = new ObjectProperties(source);
             tree.SelectedNode = selected;
 
-            CopyObjects copy = new CopyObjects();
-            copy.treeViewDirectory = tree;
-            copy.ldapConnectionSourceDirectory = info.ldapConnection;
-            copy.serverConnectionInfoSource = info;
-            copy.textBoxTargetObject.Text = source;
-            copy.pageSize = 1;
-            Dialog.Run(copy, "BrowseDirectory_Load");
-            TreeView browse = Dialog.Get<TreeView>(copy, "treeViewBrowseDirectory");
-            foreach (TreeNode node in browse.Nodes[0].Nodes)
-                if (node.Text == destination) browse.SelectedNode = node;
+            CopyObjects copy = OpenCopy(info, tree, destination);
             Dialog.Check(copy, "checkBoxCopyThisObject");
             Dialog.Check(copy, "checkBoxCopyChildren");
             Dialog.Answering(DialogResult.OK, () => Dialog.Run(copy, "buttonOK_Click"));
@@ -143,14 +150,7 @@ namespace LDAPManager.Tests
             // This object alone, with only the attributes ticked in Select Attributes.
             info.ldapConnection.SendRequest(new ModifyRequest(source, DirectoryAttributeOperation.Add, "description", "left behind"));
             string alone = Directory.AddContainer(info, "alone");
-            copy = new CopyObjects();
-            copy.treeViewDirectory = tree;
-            copy.serverConnectionInfoSource = info;
-            copy.pageSize = 1;
-            Dialog.Run(copy, "BrowseDirectory_Load");
-            browse = Dialog.Get<TreeView>(copy, "treeViewBrowseDirectory");
-            foreach (TreeNode node in browse.Nodes[0].Nodes)
-                if (node.Text == alone) browse.SelectedNode = node;
+            copy = OpenCopy(info, tree, alone);
             Dialog.Check(copy, "checkBoxCopyChildren", false);
             Dialog.Check(copy, "checkBoxCopyAllAttributes", false);
             foreach (ListViewItem item in Dialog.Get<SelectAttributes>(copy, "selectAttributes").listViewObjectClasses.Items)
