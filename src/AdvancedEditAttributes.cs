@@ -458,18 +458,19 @@ namespace LDAPManager
                     foreach (string attint in attrib.AttributeName)
                     {
                         // A placeholder counts only where no longer attribute name goes on from it.
-                        if (System.Text.RegularExpressions.Regex.IsMatch(valuesArray[i], "\\$" + attint + "(?![\\w-])"))
+                        string placeholder = "\\$" + attint + "(?![\\w-])";
+                        if (System.Text.RegularExpressions.Regex.IsMatch(valuesArray[i], placeholder))
                         {
                             attName[0] = attint;
                             SearchResultEntry researchEntry = serverConnectionInfo.GetObject(DN, attName);
 
                             if (researchEntry.Attributes[attint] == null)
                             {
-                                valuesArray[i] = System.Text.RegularExpressions.Regex.Replace(valuesArray[i], "\\$" + attint + "(?![\\w-])", "");
+                                valuesArray[i] = System.Text.RegularExpressions.Regex.Replace(valuesArray[i], placeholder, "");
                             }
                             else
                             {
-                                valuesArray[i] = System.Text.RegularExpressions.Regex.Replace(valuesArray[i], "\\$" + attint + "(?![\\w-])", ((string)researchEntry.Attributes[attint][0]).Replace("$", "$$"));
+                                valuesArray[i] = System.Text.RegularExpressions.Regex.Replace(valuesArray[i], placeholder, ((string)researchEntry.Attributes[attint][0]).Replace("$", "$$"));
                             }
                             if (valuesArray[i].Contains("%"))
                             {

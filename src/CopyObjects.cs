@@ -294,7 +294,7 @@ namespace LDAPManager
                     // and appends the destination
                     // container, e.g. "cn=Ann,ou=Staff,dc=a" copied into "ou=New,dc=b" becomes
                     // "cn=Ann,ou=New,dc=b".
-                    add.DistinguishedName = System.Text.RegularExpressions.Regex.Split(t.DistinguishedName, @"(?<!\\),")[0] + "," + objectDestinationDN;
+                    add.DistinguishedName = ObjectProperties.GetRDN(t.DistinguishedName) + "," + objectDestinationDN;
 
                     List<string> attributenames = new List<string>();
                     List<string> objectclasses = new List<string>();

@@ -1661,10 +1661,10 @@ namespace LDAPManager
 						// The part before the first unescaped comma is the entry's RDN. For example,
 						// "cn=Smith,ou=people,dc=example,dc=com" gives "cn=Smith", so the entry
 						// keeps its name and only its parent changes.
-						string[] cn = System.Text.RegularExpressions.Regex.Split(dn, @"(?<!\\),");
+						string cn = ObjectProperties.GetRDN(dn);
 
 					
-						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName, browse.stringDestinationContainer, cn[0]);
+						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)treeViewDirectory.SelectedNode.Tag).distinguishedName, browse.stringDestinationContainer, cn);
 
 						LdapConnection  ldapConnection = ((ServerConnectionInfo)selectedServer.Tag).ldapConnection;
 
@@ -2350,7 +2350,7 @@ namespace LDAPManager
 						// Same RDN-preserving move as MoveNode. The dragged node is remembered in
 						// nodeToBeDeleted by ItemDrag; the string payload from DoDragDrop is not
 						// read here.
-						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName, ((ObjectProperties)destinationNode.Tag).distinguishedName, System.Text.RegularExpressions.Regex.Split(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName, @"(?<!\\),")[0]);
+						ModifyDNRequest modiftDN = new ModifyDNRequest(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName, ((ObjectProperties)destinationNode.Tag).distinguishedName, ObjectProperties.GetRDN(((ObjectProperties)nodeToBeDeleted.Tag).distinguishedName));
 
 						LdapConnection  ldapConnection = ((ServerConnectionInfo)selectedServer.Tag).ldapConnection;
 
@@ -3331,10 +3331,10 @@ namespace LDAPManager
 							string dn = entry.DistinguishedName;
 
 
-							string[] cn = System.Text.RegularExpressions.Regex.Split(dn, @"(?<!\\),");
+							string cn = ObjectProperties.GetRDN(dn);
 
 					
-							ModifyDNRequest modiftDN = new ModifyDNRequest(entry.DistinguishedName, browse.stringDestinationContainer, cn[0]);
+							ModifyDNRequest modiftDN = new ModifyDNRequest(entry.DistinguishedName, browse.stringDestinationContainer, cn);
 
 							LdapConnection  ldapConnection = serverConnectionInfo.ldapConnection;
 

@@ -23,6 +23,15 @@ namespace LDAPManager
         }
 
         /// <summary>
+        /// The part of a DN before its first unescaped comma: "cn=Smith\, Ann,ou=people" gives
+        /// "cn=Smith\, Ann".
+        /// </summary>
+        public static string GetRDN(string dn)
+        {
+            return System.Text.RegularExpressions.Regex.Split(dn, @"(?<!\\),")[0];
+        }
+
+        /// <summary>
         /// The match ignores case, so "User" matches "user". An empty class list gives false.
         /// </summary>
         public bool ObjectClassNameContains(string requestedObjectClassName)
